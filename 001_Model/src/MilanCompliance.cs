@@ -1,0 +1,11 @@
+namespace Model;
+
+/// <summary>
+/// NonMilan is the zero value, so an unset field reads as NonMilan.
+/// </summary>
+public enum MilanCompliance
+{
+	NonMilan,
+	NotCertified,
+	Certified
+}

@@ -1,0 +1,8 @@
+namespace Model.StreamConnections;
+
+public enum StreamConnectionUpdatedType
+{
+	Added,
+	Removed,
+	StateUpdated
+}

@@ -1,0 +1,10 @@
+namespace Model.StreamInfo;
+
+public enum FormatComparisonResult
+{
+	Equal,
+	ChannelsMismatch,
+	SamplingRateMismatch,
+	SamplingAndChannelsMismatch,
+	FormatMismatch
+}

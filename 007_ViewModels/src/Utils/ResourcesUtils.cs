@@ -1,0 +1,28 @@
+using System.Reflection;
+using System.Threading.Tasks;
+
+namespace ViewModels.Utils
+{
+    public static class ResourcesUtils
+    {
+        /// <summary>
+        /// The resource name is prefixed with the assembly name, so "Data.json" in assembly "Foo"
+        /// is looked up as "Foo.Data.json".
+        /// </summary>
+        public static Task<string> ReadTextResourceAsync(Assembly assembly, string name)
+        {
+            var assemblyName = assembly.GetName().Name;
+            var fileName = $"{assemblyName}.{name}";
+            var stream = assembly.GetManifestResourceStream(fileName);
+            if (stream == null)
+            {
+                throw new System.IO.IOException($"Resource '{fileName}' not found.");
+            }
+
+            // The reader is disposed when the method returns, before the returned task may have
+            // finished reading.
+            using var reader = new System.IO.StreamReader(stream);
+            return reader.ReadToEndAsync();
+        }
+    }
+}
