@@ -7,5 +7,8 @@ public enum MilanCompliance
 {
 	NonMilan,
 	NotCertified,
-	Certified
+	Certified,
+	Compliant = Certified,
+	Disabled = NonMilan,
+	None = NonMilan
 }

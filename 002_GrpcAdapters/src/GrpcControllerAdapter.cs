@@ -13,6 +13,7 @@ using MilanController.GRPC;
 using AudioUnit = MilanController.GRPC.AudioUnit;
 using AvbInterface = MilanController.GRPC.AvbInterface;
 using Configuration = MilanController.GRPC.Configuration;
+using MilanCompliance = Communication.Dto.Controller.MilanCompliance;
 
 namespace GrpcAdapters;
 

@@ -1,9 +1,7 @@
-using ArmDot.Client.Exceptions;
 using Communication.Dto.Counters;
 using Communication.Interfaces.Counters;
 using Grpc.Core;
 using Grpc.Net.Client;
-using Grpc.StatusProto;
 using MilanController.GRPC;
 
 namespace GrpcAdapters

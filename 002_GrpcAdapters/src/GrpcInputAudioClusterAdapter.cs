@@ -1,8 +1,6 @@
-using ArmDot.Client.Exceptions;
 using Communication.Interfaces.AudioCluster;
 using Grpc.Core;
 using Grpc.Net.Client;
-using Grpc.StatusProto;
 using MilanController.GRPC;
 
 namespace GrpcAdapters

@@ -1,9 +1,7 @@
-using ArmDot.Client.Exceptions;
 using Communication.Dto.DynamicMappings;
 using Communication.Interfaces.DynamicMappings;
 using Grpc.Core;
 using Grpc.Net.Client;
-using Grpc.StatusProto;
 using MilanController.GRPC;
 
 namespace GrpcAdapters

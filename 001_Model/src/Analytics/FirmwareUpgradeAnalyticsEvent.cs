@@ -10,5 +10,10 @@ public enum FirmwareUpgradeAnalyticsEvent
 	Start,
 	Abort,
 	Success,
-	Failure
+	Failure,
+	FinishedWithRebootAdvised,
+	Attempt = SelectFile,
+	StartInvoked = Start,
+	AbortInvoked = Abort,
+	Finished = Success
 }

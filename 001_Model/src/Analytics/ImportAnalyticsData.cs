@@ -3,4 +3,4 @@ namespace Model.Analytics;
 /// <summary>
 /// Counts from one import, passed whole to IAnalyticsService.ReportImport.
 /// </summary>
-public record ImportAnalyticsData(int SavedPresetCount, int MissingPhisicalDevicesCount, int NotSavedOnlineDevicesCount, int MatchesByEntityId, int MatchesByEntityModelId);
+public record ImportAnalyticsData(int SavedTotal, int TargetTotal, int ExpectedTotal, int MatchesByIdTotal, int MatchesByNameOnlyTotal);

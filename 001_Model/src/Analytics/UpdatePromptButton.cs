@@ -8,5 +8,7 @@ public enum UpdatePromptButton
 	Close,
 	Skip,
 	RemindMeLater,
-	Download
+	Download,
+	None = Close,
+	RemindLater = RemindMeLater
 }

@@ -8,5 +8,6 @@ public enum ClockSourceType
 	Internal,
 	External,
 	ClockInputStream,
-	AudioInputStream
+	AudioInputStream,
+	MediaClockStream = ClockInputStream
 }

@@ -31,7 +31,7 @@ namespace Model.Counters
             {
                 foreach (var entityId in e.RemovedDevices.Select(d => d.EntityId))
                 {
-                    _entitiesCounterState.TryRemove(entityId, out _);
+                    _entitiesCounterState.TryRemove(entityId, out var _);
                     foreach (var (errorType, entities) in _entitiesWithError)
                     {
                         if (RemoveErrorForEntity(entityId, errorType))

@@ -50,4 +50,5 @@ public enum ErrorType
 	InputStreamUnsupportedFormat = 105,	
 	InputStreamLateTimestamp = 106,	
 	InputStreamEarlyTimestamp = 107,	
+	InsufficientBandwidthResources = 108,	/* no counter reports it */
 }

@@ -25,7 +25,7 @@ public class MessageCenterService : IMessageCenterService
     private readonly List<LogMessage> _messages = new();
     /// <summary>
     /// Keyed "listener_interface_talker". Holds the listener stream indexes recorded for that key
-    /// until EntityOffline empties the list.
+    /// until ListenerConnectionTalkerOfflineCleared empties the list.
     /// </summary>
     private readonly Dictionary<string, List<uint>> _listenerConnectionsLostTalkerAgregated = new();
 
@@ -84,7 +84,7 @@ public class MessageCenterService : IMessageCenterService
         StreamConnection? streamConnection = null;
         if (e.Connection != null)
         {
-            streamConnection = new StreamConnection(e.Connection.listenerEntityId, e.Connection.listenerStreamIndex, e.Connection.talkerEntityId, e.Connection.talkerStreamIndex);
+            streamConnection = new StreamConnection(e.Connection.listenerEntityId, e.Connection.listenerStreamIndex, e.Connection.talkerEntityId, e.Connection.talkerStreamIndex, false);
         }
         var logMessage = new LogMessage(e.DateTimeOffset, e.Type, e.Level)
         {
@@ -96,14 +96,14 @@ public class MessageCenterService : IMessageCenterService
             Countable = ResolveCountable(e.Type)
         };
 
-        // Online and offline entries go through the aggregation map and may be dropped instead of
-        // logged.
-        if (e.Type == NotificationType.EntityOnline)
+        // Talker offline set and cleared entries go through the aggregation map and may be dropped
+        // instead of logged.
+        if (e.Type == NotificationType.ListenerConnectionTalkerOfflineSet)
         {
             ProcessListenerConnectionLostTalkerSet(e, logMessage);
             return;
         }
-        else if (e.Type == NotificationType.EntityOffline)
+        else if (e.Type == NotificationType.ListenerConnectionTalkerOfflineCleared)
         {
             ProcessListenerConnectionLostTalkerClear(e, logMessage);
             return;
@@ -129,12 +129,12 @@ public class MessageCenterService : IMessageCenterService
     private void ProcessListenerConnectionLostTalkerClear(NotificationReceivedEventArgs e, LogMessage logMessage)
     {
         var mapKey = GetListenerConnectionsLostTalkerAgregatedKey(e);
-        // With no entry for the key, the offline notification is dropped.
+        // With no entry for the key, the cleared notification is dropped.
         if (_listenerConnectionsLostTalkerAgregated.TryGetValue(mapKey, out var streamIndexes))
         {
             streamIndexes.Remove((uint)e.Connection!.listenerStreamIndex);
             // Logged only when the last stream index for the key is removed. Removing the key lets
-            // the next EntityOnline be logged again.
+            // the next set notification be logged again.
             if (streamIndexes.Count == 0)
             {
                 AddMessage(logMessage);
@@ -145,7 +145,7 @@ public class MessageCenterService : IMessageCenterService
 
     private void ProcessListenerConnectionLostTalkerSet(NotificationReceivedEventArgs e, LogMessage logMessage)
     {
-        // Only the first EntityOnline per key is logged. Later ones for the same key are dropped
+        // Only the first set notification per key is logged. Later ones for the same key are dropped
         // and their stream index is not added.
         if (_listenerConnectionsLostTalkerAgregated.TryAdd(GetListenerConnectionsLostTalkerAgregatedKey(e), new List<uint> { (uint)e.Connection!.listenerStreamIndex}))
         {

@@ -55,7 +55,7 @@ public class SamplingRateService : ISamplingRateService
         var deviceHasAudioStreamAndDoesNotSupportsInputLevel = device.OutputAudioStreams
             .Any(s =>
             {
-                var streamFormat = _streamInfoService.GetOutputStreamFormat( device.EntityId, s.Index);
+                var streamFormat = _streamInfoService.GetOutputStreamFormat( device.EntityId, (ushort)s.Index);
                 var streamSupportsInputLevel = streamFormat.Rate != requestedRate;
                 var supportsRate = s.SupportedFormats.Any(f =>
                 {

@@ -4,5 +4,6 @@ public enum StreamConnectionUpdatedType
 {
 	Added,
 	Removed,
-	StateUpdated
+	StateUpdated,
+	Unavailable = Removed
 }

@@ -6,5 +6,7 @@ public enum FormatComparisonResult
 	ChannelsMismatch,
 	SamplingRateMismatch,
 	SamplingAndChannelsMismatch,
-	FormatMismatch
+	FormatMismatch,
+	Matches = Equal,
+	NoCompatibility = FormatMismatch
 }

@@ -11,7 +11,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using ViewModels.ChannelMappingObservables;
 
 namespace ViewModels.CommonObservables;
 

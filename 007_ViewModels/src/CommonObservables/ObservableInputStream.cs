@@ -3,7 +3,6 @@ using Model.StreamInfo;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ViewModels.ChannelMappingObservables;
 
 namespace ViewModels.CommonObservables;
 

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Model.Controller;
 using Model.StreamInfo;
-using ViewModels.ChannelMappingObservables;
 
 namespace ViewModels.CommonObservables;
 

@@ -6,9 +6,8 @@ using Model;
 using Model.Analytics;
 using Model.Controller;
 using Model.Import;
-using Model.Utils.Comparers;
+using Model.Utils;
 using ViewModels.CommandArgs;
-using ViewModels.DialogsAndWindows.DialogResults;
 using ViewModels.Import;
 using ViewModels.Services.Interfaces;
 using ViewModels.Services.Interfaces.Dialogs;
@@ -189,7 +188,7 @@ public partial class ImportDialogViewModel : ObservableObject, IImportDialogView
         // To sort numbers in names right sorting comparer is used
         OriginItems = new ObservableCollection<SavedDevice>(OriginItems
             .OrderBy(s => (s.Counterpart as TargetDevice)?.IsOnline != true)
-            .ThenBy(s => s.Name, NaturalSortComparer.Instance)
+            .ThenBy(s => s.Name, Comparers.NaturalSortComparer)
             .ThenBy(s => s.Id)
             .OrderBy(s => (s.Counterpart as TargetDevice)?.IsOnline != true &&
                           (s.Counterpart as TargetDevice)?.HasConnection != true).ToList());
@@ -197,7 +196,7 @@ public partial class ImportDialogViewModel : ObservableObject, IImportDialogView
         // To sort numbers in names right sorting comparer is used
         TargetItems = new ObservableCollection<TargetDevice>(TargetItems
             .OrderBy(t => ((t.Counterpart as SavedDevice) is { } sd) ? OriginItems.IndexOf(sd) : int.MaxValue)
-            .ThenBy(t => t.Name, NaturalSortComparer.Instance)
+            .ThenBy(t => t.Name, Comparers.NaturalSortComparer)
             .ThenBy(t => t.Id).ToList());
     }
 

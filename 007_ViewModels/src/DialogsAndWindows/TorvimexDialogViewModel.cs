@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using ViewModels.Resources.Localized_Resources;
 
 namespace ViewModels.DialogsAndWindows;
 

@@ -51,7 +51,7 @@ namespace ViewModels.Import
 
             if (Counterpart is SavedDevice savedDevice)
             {
-                savedDevice.NotifyCounterpartOnlineChanged(isOnline: true);
+                savedDevice.NotifyCounterpartOnlineChanged(isCounterpartOnline: true);
             }
 
             device.PropertyChanged += CoreDevicePropertyChanged;
@@ -74,7 +74,7 @@ namespace ViewModels.Import
 
                 if (Counterpart is SavedDevice savedDevice)
                 {
-                    savedDevice.NotifyCounterpartOnlineChanged(isOnline: device.IsOnline);
+                    savedDevice.NotifyCounterpartOnlineChanged(isCounterpartOnline: device.IsOnline);
                 }
             }
         }

@@ -1,5 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using ViewModels.Services.Interfaces;
+using Model;
 using Model.Controller;
 using Model.MessageCenter;
 using System;

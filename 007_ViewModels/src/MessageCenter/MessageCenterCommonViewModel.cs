@@ -128,7 +128,7 @@ namespace ViewModels.MessageCenter
                     // Only IOException is shown to the user. Any other exception from saving
                     // propagates out of the command.
                     await _dialogService.ShowDialog(new ExceptionDialogViewModel(exception, _dialogService,
-                        networkConfigError: false));
+                        forceDetails: false));
                 }
             }
         }

@@ -14,7 +14,6 @@ using ViewModels.DialogsAndWindows;
 using ViewModels.Navigation;
 using ViewModels.Services.Interfaces;
 using ViewModels.Services.Interfaces.Dialogs;
-using ViewModels.SideMenu.ChangeHistory;
 
 namespace ViewModels.Overview;
 

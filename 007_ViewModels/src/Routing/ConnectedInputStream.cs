@@ -8,7 +8,6 @@ using Model.DynamicMappings;
 using Model.StreamInfo;
 using ViewModels.Overview;
 using ViewModels.Services.Interfaces;
-using ViewModels.StringUtils;
 
 namespace ViewModels.Routing
 {

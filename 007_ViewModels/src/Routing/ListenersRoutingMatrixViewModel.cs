@@ -136,7 +136,7 @@ public partial class ListenersRoutingMatrixViewModel : ObservableObject, INaviga
 
             // Only devices that have output streams and declare Milan compliance become talker
             // candidates in the matrix.
-            foreach (var added in e.AddedDevices.Where(d => d.OutputAudioStreams.Count > 0 && d.MilanCompliance != MilanVersion.None))
+            foreach (var added in e.AddedDevices.Where(d => d.OutputAudioStreams.Count > 0 && d.MilanCompliance != MilanCompliance.None))
             {
                 dispatcherService.RunOnUiThreadAsync(() =>
                 {

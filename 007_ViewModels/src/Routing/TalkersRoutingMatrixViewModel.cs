@@ -4,7 +4,6 @@ using Communication.Exceptions;
 using Model.Analytics;
 using Model.AudioClusters;
 using Model.DynamicMappings;
-using Model.RedundantConnections;
 using Model.StreamInfo;
 using System;
 using System.Collections.Generic;
@@ -15,7 +14,6 @@ using ViewModels.CommandArgs;
 using ViewModels.CommonObservables;
 using ViewModels.DialogsAndWindows;
 using ViewModels.Navigation;
-using ViewModels.Routing.Extensions;
 using ViewModels.Services.Interfaces;
 using ViewModels.Services.Interfaces.Dialogs;
 

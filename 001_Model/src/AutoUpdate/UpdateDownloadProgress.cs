@@ -1,0 +1,6 @@
+namespace Model.AutoUpdate;
+
+/// <summary>
+/// Progress of an update download, in percent.
+/// </summary>
+public record UpdateDownloadProgress(int Percentage);

@@ -1,0 +1,10 @@
+using Communication.Interfaces;
+
+namespace Communication.Interfaces.Counters;
+
+/// <summary>
+/// Error counters of entities.
+/// </summary>
+public interface IEntityCountersAdapter : IBaseAdapter<EntityCountersReceivedEventArgs>
+{
+}

@@ -1,0 +1,8 @@
+namespace ViewModels.AutoUpdate;
+
+/// <summary>
+/// The update button of the main window.
+/// </summary>
+public interface IUpdateSectionViewModel
+{
+}

@@ -1,0 +1,8 @@
+namespace ViewModels.DialogsAndWindows;
+
+/// <summary>
+/// The debug window.
+/// </summary>
+public interface IDebugWindowViewModel
+{
+}

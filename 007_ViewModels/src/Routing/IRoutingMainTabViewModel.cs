@@ -1,0 +1,10 @@
+using ViewModels.Navigation;
+
+namespace ViewModels.Routing;
+
+/// <summary>
+/// The routing tab: the device lists and the routing matrices.
+/// </summary>
+public interface IRoutingMainTabViewModel : IAppTab, INavigationAware
+{
+}

@@ -1,0 +1,13 @@
+namespace ViewModels.Services.Interfaces
+{
+    /// <summary>
+    /// A window view model that hands its data grids their display service.
+    /// </summary>
+    public interface IDataGridDisplayServiceProvider
+    {
+        /// <summary>
+        /// The display service of the window's data grids.
+        /// </summary>
+        IDataGridDisplayService GetDisplayService();
+    }
+}
