@@ -1,5 +1,4 @@
 using ControllerService.Datastore;
-using ControllerServiceModel.Datastore.Events;
 using ControllerServiceModel.Datastore.Interfaces;
 using ControllerServiceModel.Datastore.Model;
 using ControllerServiceModel.Exceptions;

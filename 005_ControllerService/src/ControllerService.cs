@@ -198,6 +198,9 @@ namespace ControllerService
             // Each per-index store is re-pointed at the new controller's stores for this index.
             _channelMappingsDataStore.SetChannelMappingsDataStore(interfaceIndex, controller.ChannelMappingsDataStore);
             _countersDataStore.SetCountersDataStore(interfaceIndex, controller.CountersDataStore);
+            _streamInfoDataStore.SetStreamInfoDataStore(interfaceIndex, new AvdeccStreamInfoDataStore(controller.StreamInfoProvider));
+            _avdeccConnectionsDataStore.SetConnectionsProvider(interfaceIndex, controller.ConnectionProvider);
+            _pendingOperationsDataStore.SetPendingOperationsDataStore(interfaceIndex, new PendingOperationsDataStore(controller.PendingOperationProvider));
 
             _avdeccConnectionsDataStore.SetStreamInfoDataStore(interfaceIndex, _streamInfoDataStore.GetDataStoreForInterface(interfaceIndex));
             _audioClusterDataStore.SetAudioClusterDataStore(interfaceIndex, controller.AudioClusterDataStore);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ControllerService.Internal;
-using ControllerService.Redundancy;
 using ControllerService.Datastore;
 using ControllerService.Datastore.Model;
 

@@ -1,0 +1,6 @@
+namespace ControllerServiceModel.Datastore;
+
+/// <summary>
+/// A listener stream that lost its connection.
+/// </summary>
+public record DisconnectedEvent(ulong ListenerEntityId, ushort ListenerStreamIndex);
