@@ -2,11 +2,13 @@ using System.Reflection;
 using Communication.Dto.Controller;
 using Communication.Dto.DynamicMappings;
 using Communication.Interfaces;
+using Communication.Interfaces.AudioCluster;
 using Communication.Interfaces.Controller;
 using Communication.Interfaces.Counters;
 using Communication.Interfaces.DynamicMappings;
 using Communication.Interfaces.MessageCenter;
 using Communication.Interfaces.NetworkInterfaces;
+using Communication.Interfaces.PendingOperations;
 using Communication.Interfaces.StreamConnections;
 using Communication.Interfaces.StreamDynamicInfo;
 using Communication.Interfaces.StreamFormat;
@@ -87,6 +89,16 @@ public class FakeInputStreamCountersAdapter : FakeAdapter<InputStreamCountersRec
 public class FakeEntityCountersAdapter : FakeAdapter<EntityCountersReceivedEventArgs>, IEntityCountersAdapter;
 
 public class FakeStreamConnectionsAdapter : FakeAdapter<StreamConnectionReceivedEventArgs>, IStreamConnectionsAdapter;
+
+public class FakeClusterAdapter : FakeAdapter<AudioClusterNameUpdatedReceivedEventArgs>, IInputAudioClusterAdapter, IOutputAudioClusterAdapter
+{
+    public Task SetAudioClusterName(IEnumerable<ulong> e, ushort i, string n) => Record($"name {string.Join(",", e)} {i} {n}");
+}
+
+public class FakePendingOperationsAdapter : FakeAdapter<PendingOperationReceivedEventArgs>, IPendingOperationsAdapter
+{
+    public Task SimulatePendingOperations(bool isPending) => Record($"simulate {isPending}");
+}
 
 /// <summary>Analytics that does nothing: every method of the interface is a no-op.</summary>
 public class NoAnalytics : DispatchProxy

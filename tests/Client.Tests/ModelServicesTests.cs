@@ -3,12 +3,15 @@ using Communication.Dto.Counters;
 using Communication.Dto.DynamicMappings;
 using Communication.Dto.NetworkInterfaces;
 using Communication.Dto.StreamConnection;
+using Communication.Interfaces.AudioCluster;
 using Communication.Interfaces.Controller;
 using Communication.Interfaces.Counters;
 using Communication.Interfaces.DynamicMappings;
 using Communication.Interfaces.MessageCenter;
 using Communication.Interfaces.NetworkInterfaces;
+using Communication.Interfaces.PendingOperations;
 using Communication.Interfaces.StreamDynamicInfo;
+using Model.AudioClusters;
 using Model.Controller;
 using Model.Counters;
 using Model.DynamicMappings;
@@ -106,5 +109,48 @@ public class ModelServicesTests
 
         controllerAdapter.Raise(new EntityDiscoveryEventReceivedEventArgs(new EntityOfflineEventDto(1)));
         Build.Until(() => service.GetNumberOfEntitiesWithError(ErrorType.AecpTimeout) == 0);
+    }
+
+    [Fact]
+    public async Task ClusterNamesAreCachedPerEntityAndRenamesAreSent()
+    {
+        var input = new FakeClusterAdapter();
+        var output = new FakeClusterAdapter();
+        var service = new AudioClustersService(input, output);
+        var updates = new List<string>();
+        service.InputAudioClusterNameUpdated += (_, e) => updates.Add($"in {e.EntityId}:{e.AudioClusterIndex} {e.Name}");
+        service.OutputAudioClusterNameUpdated += (_, e) => updates.Add($"out {e.EntityId}:{e.AudioClusterIndex} {e.Name}");
+        service.StartListening();
+
+        input.Raise(new AudioClusterNameUpdatedReceivedEventArgs(1, 2, "Mic"));
+        input.Raise(new AudioClusterNameUpdatedReceivedEventArgs(1, 2, "Mic"));
+        output.Raise(new AudioClusterNameUpdatedReceivedEventArgs(1, 2, "Out"));
+        await service.SetInputAudioClusterName([1, 3], 2, "Vox");
+
+        Assert.Equal(["in 1:2 Mic", "out 1:2 Out"], updates);
+        Assert.Equal(("Mic", "Out", null), (service.GetInputAudioClusterName(1, 2), service.GetOutputAudioClusterName(1, 2),
+            service.GetInputAudioClusterName(3, 2)));
+        Assert.Equal("name 1,3 2 Vox", input.Calls.Last());
+    }
+
+    [Fact]
+    public async Task ProcessingFlipsOnlyBetweenEmptyAndNonEmptySets()
+    {
+        var adapter = new FakePendingOperationsAdapter();
+        var service = new PendingOperationService(adapter);
+        var changes = new List<bool>();
+        service.IsProcessingChanged += (_, e) => changes.Add(e);
+        service.StartListening();
+
+        adapter.Raise(new PendingOperationReceivedEventArgs([1]));
+        adapter.Raise(new PendingOperationReceivedEventArgs([1, 2]));
+        var busy = (service.TotalOperationCount, service.InProgressSpan > TimeSpan.Zero);
+        adapter.Raise(new PendingOperationReceivedEventArgs([]));
+        adapter.Raise(new PendingOperationReceivedEventArgs([]));
+        await service.SimulatePendingOperation(true);
+
+        Assert.Equal([true, false], changes);
+        Assert.Equal(((2, true), false, TimeSpan.Zero), (busy, service.IsProcessing, service.InProgressSpan));
+        Assert.Equal("simulate True", adapter.Calls.Last());
     }
 }
