@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using la.avdecc.entity.model;
-using la.avdecc.memory;
 
 namespace la.avdecc.controller.model {
 using System;

@@ -1,0 +1,80 @@
+// Stands in for the native AVDECC controller library: completion handlers.
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Completion handler called back with the result of a command.
+/// </summary>
+public abstract class Handler_UniqueIdentifier_AemCommandStatus_ConfigurationIndex_ClockDomainIndex_ClockDomainDescriptor : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal Handler_UniqueIdentifier_AemCommandStatus_ConfigurationIndex_ClockDomainIndex_ClockDomainDescriptor(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(Handler_UniqueIdentifier_AemCommandStatus_ConfigurationIndex_ClockDomainIndex_ClockDomainDescriptor obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~Handler_UniqueIdentifier_AemCommandStatus_ConfigurationIndex_ClockDomainIndex_ClockDomainDescriptor() {
+    Dispose(false);
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          la.native.NativeHandles.Free(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
+  }
+
+  /// <summary>
+  /// A handler whose native object is this managed object.
+  /// </summary>
+  protected Handler_UniqueIdentifier_AemCommandStatus_ConfigurationIndex_ClockDomainIndex_ClockDomainDescriptor() : this(IntPtr.Zero, false) {
+    swigCPtr = new HandleRef(this, la.native.NativeHandles.Ref(this));
+  }
+
+  protected abstract void Invoke(la.avdecc.entity.controller.Interface arg0, la.avdecc.UniqueIdentifier arg1, la.avdecc.entity.LocalEntity.AemCommandStatus arg2, ushort arg3, ushort arg4, la.avdecc.entity.model.ClockDomainDescriptor arg5);
+
+  /// <summary>
+  /// Calls the handler from its native half.
+  /// </summary>
+  internal void Call(la.avdecc.entity.controller.Interface arg0, la.avdecc.UniqueIdentifier arg1, la.avdecc.entity.LocalEntity.AemCommandStatus arg2, ushort arg3, ushort arg4, la.avdecc.entity.model.ClockDomainDescriptor arg5) {
+    Invoke(arg0, arg1, arg2, arg3, arg4, arg5);
+  }
+
+  public static implicit operator Handler_UniqueIdentifier_AemCommandStatus_ConfigurationIndex_ClockDomainIndex_ClockDomainDescriptorNative(Handler_UniqueIdentifier_AemCommandStatus_ConfigurationIndex_ClockDomainIndex_ClockDomainDescriptor handler) {
+    return new Handler_UniqueIdentifier_AemCommandStatus_ConfigurationIndex_ClockDomainIndex_ClockDomainDescriptorNative(handler);
+  }
+
+  /// <summary>
+  /// A handler backed by a delegate.
+  /// </summary>
+  public class Action : Handler_UniqueIdentifier_AemCommandStatus_ConfigurationIndex_ClockDomainIndex_ClockDomainDescriptor {
+    private readonly global::System.Action<la.avdecc.entity.controller.Interface, la.avdecc.UniqueIdentifier, la.avdecc.entity.LocalEntity.AemCommandStatus, ushort, ushort, la.avdecc.entity.model.ClockDomainDescriptor> _callback;
+
+    public Action(global::System.Action<la.avdecc.entity.controller.Interface, la.avdecc.UniqueIdentifier, la.avdecc.entity.LocalEntity.AemCommandStatus, ushort, ushort, la.avdecc.entity.model.ClockDomainDescriptor> callback) {
+      _callback = callback;
+    }
+
+    public static implicit operator Action(global::System.Action<la.avdecc.entity.controller.Interface, la.avdecc.UniqueIdentifier, la.avdecc.entity.LocalEntity.AemCommandStatus, ushort, ushort, la.avdecc.entity.model.ClockDomainDescriptor> callback) {
+      return new Action(callback);
+    }
+
+    protected override void Invoke(la.avdecc.entity.controller.Interface arg0, la.avdecc.UniqueIdentifier arg1, la.avdecc.entity.LocalEntity.AemCommandStatus arg2, ushort arg3, ushort arg4, la.avdecc.entity.model.ClockDomainDescriptor arg5) {
+      _callback?.Invoke(arg0, arg1, arg2, arg3, arg4, arg5);
+    }
+  }
+}

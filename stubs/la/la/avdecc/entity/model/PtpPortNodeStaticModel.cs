@@ -1,0 +1,45 @@
+// Stands in for the native AVDECC controller library: an object callers only pass on.
+using System;
+using System.Runtime.InteropServices;
+
+namespace la.avdecc.entity.model {
+
+/// <summary>
+/// A native PtpPortNodeStaticModel; callers only pass it on.
+/// </summary>
+public class PtpPortNodeStaticModel : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal PtpPortNodeStaticModel(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(PtpPortNodeStaticModel obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~PtpPortNodeStaticModel() {
+    Dispose(false);
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          la.native.NativeHandles.Free(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
+  }
+}
+
+}
