@@ -3,7 +3,6 @@ using ControllerServiceModel.Datastore;
 using Google.Protobuf;
 using Grpc.Core;
 using MilanController.GRPC;
-using Utils.Common;
 
 namespace ControllerGrpc.grpc;
 

@@ -3,7 +3,6 @@ using Google.Protobuf;
 using Google.Protobuf.WellKnownTypes;
 using Grpc.Core;
 using MilanController.GRPC;
-using Utils.Common;
 
 namespace ControllerGrpc.grpc;
 

@@ -450,7 +450,7 @@ namespace ControllerGrpc.grpc
         {
             return RequestHandlerHelper.HandleRequestSafe(() =>
             {
-                string progId = _controllerManager.GetProgId(request.Index);
+                uint progId = _controllerManager.GetProgId(request.Index);
                 return Task.FromResult(new GetProgIdResponse { Index = request.Index, ProgId = progId });
             });
         }

@@ -18,7 +18,7 @@ internal class StreamConnectionsService : StreamConnections.StreamConnectionsBas
     private readonly IAvdeccConnectionsDataStore _dataStore;
     private readonly Publisher<Connection> _publisher;
 
-    public ServerServiceDefinition ServerServiceDefinition => BindService(this);
+    public ServerServiceDefinition ServerServiceDefinition => StreamConnections.BindService(this);
 
     public StreamConnectionsService(IAvdeccConnectionsDataStore dataStore)
     {
@@ -122,7 +122,7 @@ internal class StreamConnectionsService : StreamConnections.StreamConnectionsBas
     }
 
     /// <summary>
-    /// Translates each data-store status to its wire enum; Other becomes UnknownError.
+    /// Translates each data-store status to its wire enum; Other and Connecting become UnknownError.
     /// </summary>
     private MilanController.GRPC.ConnectionStatus ConnectionStatus(IAvdeccConnection.AvdeccConnectionStatus status)
     {
@@ -150,7 +150,7 @@ internal class StreamConnectionsService : StreamConnections.StreamConnectionsBas
                 .MsrpErrorCannotStoreDestinationAddress,
             IAvdeccConnection.AvdeccConnectionStatus.MsrpErrorPriorityIsNotAnSrClass => MilanController.GRPC.ConnectionStatus.MsrpErrorPriorityIsNotAnSrClass,
             IAvdeccConnection.AvdeccConnectionStatus.MsrpErrorMaxFrameSizeTooLarge => MilanController.GRPC.ConnectionStatus
-                .MsrpErrorMaxFanInPortsLimitReached,
+                .MsrpErrorMaxFrameSizeTooLarge,
             IAvdeccConnection.AvdeccConnectionStatus.MsrpErrorMaxFanInPortsLimitReached => MilanController.GRPC.ConnectionStatus
                 .MsrpErrorMaxFanInPortsLimitReached,
             IAvdeccConnection.AvdeccConnectionStatus.MsrpErrorFirstValueChangedForStreamId => MilanController.GRPC.ConnectionStatus
@@ -162,6 +162,8 @@ internal class StreamConnectionsService : StreamConnections.StreamConnectionsBas
                 .MsrpErrorSrClassPriorityMismatch,
             IAvdeccConnection.AvdeccConnectionStatus.AcmpError => MilanController.GRPC.ConnectionStatus.AcmpError,
             IAvdeccConnection.AvdeccConnectionStatus.Other => MilanController.GRPC.ConnectionStatus.UnknownError,
+            // The wire has no connecting state; a connection still being set up is not streaming yet.
+            IAvdeccConnection.AvdeccConnectionStatus.Connecting => MilanController.GRPC.ConnectionStatus.UnknownError,
             _ => throw new ArgumentException("Invalid connectionStatus", nameof(status)),
         };
     }

@@ -22,7 +22,7 @@ namespace ControllerGrpc.grpc
         private readonly Publisher<StreamFormatUpdate> _inputStreamFormatPublisher;
         private readonly Publisher<StreamFormatUpdate> _outputStreamFormatPublisher;
         private readonly Publisher<StreamOutputDynamicInfoUpdate> _outputStreamDynamicInfoPublisher;
-        public ServerServiceDefinition ServerServiceDefinition => BindService(this);
+        public ServerServiceDefinition ServerServiceDefinition => StreamsInfo.BindService(this);
 
         /// <summary>
         /// Subscribes to the data store change events here; Stop must unsubscribe the same five
