@@ -90,9 +90,9 @@ namespace DrasaZa
             _logger.Info($"onEntityConfigurationStatusChanged {Utils.EntityIdToHex(entityID.getValue())} {status}");
             _debugLogger?.DebugLog(entityID.getValue(), $"entityConfigurationStatusChanged {status}");
 
-            // Succeeded and Processing clear the blocked state with reason None and an empty id
+            // Applied and Processing clear the blocked state with reason None and an empty id
             // list. Other statuses leave the last reported reason in place.
-            if (status == EntityConfiguration.Status.Succeeded || status ==  EntityConfiguration.Status.Processing)
+            if (status == EntityConfiguration.Status.Applied || status ==  EntityConfiguration.Status.Processing)
             {
                 EntityConfigurationBlockedStateChanged?.Invoke(this, new EntityConfigurationBlockedEvent(
                     entityID.getValue(),

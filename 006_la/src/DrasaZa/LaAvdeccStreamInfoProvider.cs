@@ -160,9 +160,9 @@ namespace DrasaZa
                 DynamicInfo = new StreamInputDynamicInfo()
                 {
                     HasTalkerFailed = info.hasTalkerFailed,
-                    ProbingStatus = info.probingStatus.GetValueOrDefault(),
+                    ProbingStatus = (ControllerServiceModel.Datastore.ProbingStatus)info.probingStatus.GetValueOrDefault(),
                     AcmpStatus = (AcmpStatus)info.acmpStatus.getValue(),
-                    MsrpFailureCode = info.msrpFailureCode.GetValueOrDefault()
+                    MsrpFailureCode = (ControllerServiceModel.Datastore.MsrpFailureCode)info.msrpFailureCode.GetValueOrDefault()
                 }
             });
         }

@@ -692,10 +692,10 @@ namespace DrasaZa
         var listener = tuple.Item2;
         var talker = tuple.Item1;
         return new AvdeccConnection(
-          talkerEntityId: listener.entityID.getValue(),
-          talkerIndex: listener.streamIndex,
-          listenerEntityId: talker.entityID.getValue(),
-          listenerIndex: talker.streamIndex,
+          listenerEntityId: listener.entityID.getValue(),
+          listenerStreamIndex: listener.streamIndex,
+          talkerEntityId: talker.entityID.getValue(),
+          talkerStreamIndex: talker.streamIndex,
           AvdeccConnectionType.Unicast);
       });
     }

@@ -13,12 +13,9 @@ using System.Threading.Tasks;
 
 using ControllerService.Datastore;
 using ControllerService.Datastore.Model;
-using ControllerService.la;
 using ControllerServiceModel;
 using ControllerServiceModel.Datastore;
 using ControllerServiceModel.Datastore.Model;
-using ControllerServiceModel.la;
-using ControllerServiceModel.Utils;
 
 namespace DrasaZa;
 

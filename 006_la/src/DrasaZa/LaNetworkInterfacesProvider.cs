@@ -4,7 +4,6 @@ using System.Linq;
 using la.networkInterface;
 
 using ControllerService.Datastore;
-using ControllerServiceModel.Utils;
 using static la.networkInterface.NetworkInterfaceHelper;
 
 using ControllerServiceModel.Datastore.Model;

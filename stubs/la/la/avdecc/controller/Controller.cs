@@ -280,6 +280,21 @@ public class Controller : IDisposable {
 
     public virtual void onStreamPortOutputAudioMappingsChanged(Controller controller, ControlledEntity entity, ushort streamPortIndex) {
     }
+
+    public virtual void onAudioClusterNameChanged(Controller controller, ControlledEntity entity, ushort configurationIndex, ushort audioClusterIndex, la.avdecc.entity.model.AvdeccFixedString audioClusterName) {
+    }
+
+    /// <summary>
+    /// Progress of an operation on a descriptor (such as storing a memory object), in percent.
+    /// </summary>
+    public virtual void onOperationProgress(Controller controller, ControlledEntity entity, la.avdecc.entity.model.DescriptorType descriptorType, ushort descriptorIndex, ushort operationID, float percentComplete) {
+    }
+
+    /// <summary>
+    /// End of an operation on a descriptor; <paramref name="failed"/> when it did not complete.
+    /// </summary>
+    public virtual void onOperationCompleted(Controller controller, ControlledEntity entity, la.avdecc.entity.model.DescriptorType descriptorType, ushort descriptorIndex, ushort operationID, bool failed) {
+    }
   }
 }
 

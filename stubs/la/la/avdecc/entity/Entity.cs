@@ -43,6 +43,10 @@ public class Entity : IDisposable {
 
   private la.native.Entity Native => la.native.NativeHandles.Get<la.native.Entity>(swigCPtr);
 
+  public la.avdecc.UniqueIdentifier getEntityID() {
+    return new la.avdecc.UniqueIdentifier(Native.EntityID.Value);
+  }
+
   public la.avdecc.UniqueIdentifier getEntityModelID() {
     return new la.avdecc.UniqueIdentifier(Native.EntityModelID.Value);
   }
