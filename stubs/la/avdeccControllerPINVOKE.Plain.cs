@@ -240,11 +240,11 @@ internal static partial class avdeccControllerPINVOKE {
 
   internal static IntPtr la_avdecc_controller_model_AudioClusterNode_SWIGUpcast(IntPtr arg0) => arg0;
 
-  internal static IntPtr la_avdecc_controller_model_AudioClusterNode_dynamicModel_get(HandleRef self) => la.native.NativeStore.GetRef(self, "la_avdecc_controller_model_AudioClusterNode_dynamicModel");
+  internal static IntPtr la_avdecc_controller_model_AudioClusterNode_dynamicModel_get(HandleRef self) => la.native.NativeHandles.Ref(la.native.NativeHandles.Get<la.native.AudioClusterNode>(self).DynamicModel);
 
   internal static void la_avdecc_controller_model_AudioClusterNode_dynamicModel_set(HandleRef self, HandleRef arg1) => la.native.NativeStore.SetRef(self, "la_avdecc_controller_model_AudioClusterNode_dynamicModel", arg1);
 
-  internal static IntPtr la_avdecc_controller_model_AudioClusterNode_staticModel_get(HandleRef self) => la.native.NativeStore.GetRef(self, "la_avdecc_controller_model_AudioClusterNode_staticModel");
+  internal static IntPtr la_avdecc_controller_model_AudioClusterNode_staticModel_get(HandleRef self) => la.native.NativeHandles.Ref(la.native.NativeHandles.Get<la.native.AudioClusterNode>(self).StaticModel);
 
   internal static void la_avdecc_controller_model_AudioClusterNode_staticModel_set(HandleRef self, HandleRef arg1) => la.native.NativeStore.SetRef(self, "la_avdecc_controller_model_AudioClusterNode_staticModel", arg1);
 
@@ -282,7 +282,7 @@ internal static partial class avdeccControllerPINVOKE {
 
   internal static void la_avdecc_controller_model_AvbInterfaceNode_dynamicModel_set(HandleRef self, HandleRef arg1) => la.native.NativeHandles.Get<la.native.AvbInterfaceNode>(self).DynamicModel = la.native.NativeHandles.Get<la.native.AvbInterfaceNodeDynamicModel>(arg1);
 
-  internal static IntPtr la_avdecc_controller_model_AvbInterfaceNode_staticModel_get(HandleRef self) => la.native.NativeStore.GetRef(self, "la_avdecc_controller_model_AvbInterfaceNode_staticModel");
+  internal static IntPtr la_avdecc_controller_model_AvbInterfaceNode_staticModel_get(HandleRef self) => la.native.NativeHandles.Ref(la.native.NativeHandles.Get<la.native.AvbInterfaceNode>(self).StaticModel);
 
   internal static void la_avdecc_controller_model_AvbInterfaceNode_staticModel_set(HandleRef self, HandleRef arg1) => la.native.NativeStore.SetRef(self, "la_avdecc_controller_model_AvbInterfaceNode_staticModel", arg1);
 

@@ -412,7 +412,7 @@ internal static partial class avdeccPINVOKE {
 
   internal static void la_avdecc_entity_controller_Interface_setStreamOutputInfo(HandleRef self, HandleRef arg1, ushort arg2, HandleRef arg3, HandleRef arg4) => throw la.native.NativeStore.Unsupported("avdeccPINVOKE.la_avdecc_entity_controller_Interface_setStreamOutputInfo");
 
-  internal static IntPtr la_avdecc_entity_model_AudioClusterNodeDynamicModel_objectName_get(HandleRef self) => la.native.NativeStore.GetRef(self, "la_avdecc_entity_model_AudioClusterNodeDynamicModel_objectName");
+  internal static IntPtr la_avdecc_entity_model_AudioClusterNodeDynamicModel_objectName_get(HandleRef self) => la.native.NativeHandles.Ref(la.native.NativeHandles.Get<la.native.AudioClusterNodeDynamicModel>(self).ObjectName);
 
   internal static void la_avdecc_entity_model_AudioClusterNodeDynamicModel_objectName_set(HandleRef self, HandleRef arg1) => la.native.NativeStore.SetRef(self, "la_avdecc_entity_model_AudioClusterNodeDynamicModel_objectName", arg1);
 
@@ -428,7 +428,7 @@ internal static partial class avdeccPINVOKE {
 
   internal static void la_avdecc_entity_model_AudioClusterNodeStaticModel_blockLatency_set(HandleRef self, uint arg1) => la.native.NativeStore.Set(self, "la_avdecc_entity_model_AudioClusterNodeStaticModel_blockLatency", arg1);
 
-  internal static ushort la_avdecc_entity_model_AudioClusterNodeStaticModel_channelCount_get(HandleRef self) => la.native.NativeStore.Get<ushort>(self, "la_avdecc_entity_model_AudioClusterNodeStaticModel_channelCount");
+  internal static ushort la_avdecc_entity_model_AudioClusterNodeStaticModel_channelCount_get(HandleRef self) => la.native.NativeHandles.Get<la.native.AudioClusterNodeStaticModel>(self).ChannelCount;
 
   internal static void la_avdecc_entity_model_AudioClusterNodeStaticModel_channelCount_set(HandleRef self, ushort arg1) => la.native.NativeStore.Set(self, "la_avdecc_entity_model_AudioClusterNodeStaticModel_channelCount", arg1);
 
@@ -436,7 +436,7 @@ internal static partial class avdeccPINVOKE {
 
   internal static void la_avdecc_entity_model_AudioClusterNodeStaticModel_format_set(HandleRef self, byte arg1) => la.native.NativeStore.Set(self, "la_avdecc_entity_model_AudioClusterNodeStaticModel_format", arg1);
 
-  internal static IntPtr la_avdecc_entity_model_AudioClusterNodeStaticModel_localizedDescription_get(HandleRef self) => la.native.NativeStore.GetRef(self, "la_avdecc_entity_model_AudioClusterNodeStaticModel_localizedDescription");
+  internal static IntPtr la_avdecc_entity_model_AudioClusterNodeStaticModel_localizedDescription_get(HandleRef self) => la.native.NativeHandles.Ref(la.native.NativeHandles.Get<la.native.AudioClusterNodeStaticModel>(self).LocalizedDescription);
 
   internal static void la_avdecc_entity_model_AudioClusterNodeStaticModel_localizedDescription_set(HandleRef self, HandleRef arg1) => la.native.NativeStore.SetRef(self, "la_avdecc_entity_model_AudioClusterNodeStaticModel_localizedDescription", arg1);
 
@@ -638,9 +638,9 @@ internal static partial class avdeccPINVOKE {
 
   internal static void la_avdecc_entity_model_AvbInterfaceInfo_propagationDelay_set(HandleRef self, uint arg1) => la.native.NativeHandles.Get<la.native.AvbInterfaceInfo>(self).PropagationDelay = arg1;
 
-  internal static IntPtr la_avdecc_entity_model_AvbInterfaceNodeDynamicModel_asPath_get(HandleRef self) => la.native.NativeStore.GetRef(self, "la_avdecc_entity_model_AvbInterfaceNodeDynamicModel_asPath");
+  internal static IntPtr la_avdecc_entity_model_AvbInterfaceNodeDynamicModel_asPath_get(HandleRef self) => la.native.NativeHandles.Ref(la.native.NativeStore.Cached(la.native.NativeHandles.Get<la.native.AvbInterfaceNodeDynamicModel>(self), "AsPath", () => new la.native.Optional()));
 
-  internal static void la_avdecc_entity_model_AvbInterfaceNodeDynamicModel_asPath_set(HandleRef self, HandleRef arg1) => la.native.NativeStore.SetRef(self, "la_avdecc_entity_model_AvbInterfaceNodeDynamicModel_asPath", arg1);
+  internal static void la_avdecc_entity_model_AvbInterfaceNodeDynamicModel_asPath_set(HandleRef self, HandleRef arg1) => la.native.NativeStore.Cached(la.native.NativeHandles.Get<la.native.AvbInterfaceNodeDynamicModel>(self), "AsPath", () => new la.native.Optional()).Value = la.native.Optional.ValueOf(arg1);
 
   internal static IntPtr la_avdecc_entity_model_AvbInterfaceNodeDynamicModel_avbInterfaceInfo_get(HandleRef self) {
     var o = la.native.NativeHandles.Get<la.native.AvbInterfaceNodeDynamicModel>(self);
@@ -690,7 +690,7 @@ internal static partial class avdeccPINVOKE {
 
   internal static void la_avdecc_entity_model_AvbInterfaceNodeStaticModel_clockClass_set(HandleRef self, byte arg1) => la.native.NativeStore.Set(self, "la_avdecc_entity_model_AvbInterfaceNodeStaticModel_clockClass", arg1);
 
-  internal static IntPtr la_avdecc_entity_model_AvbInterfaceNodeStaticModel_clockIdentity_get(HandleRef self) => la.native.NativeStore.GetRef(self, "la_avdecc_entity_model_AvbInterfaceNodeStaticModel_clockIdentity");
+  internal static IntPtr la_avdecc_entity_model_AvbInterfaceNodeStaticModel_clockIdentity_get(HandleRef self) => la.native.NativeHandles.Ref(la.native.NativeHandles.Get<la.native.AvbInterfaceNodeStaticModel>(self).ClockIdentity);
 
   internal static void la_avdecc_entity_model_AvbInterfaceNodeStaticModel_clockIdentity_set(HandleRef self, HandleRef arg1) => la.native.NativeStore.SetRef(self, "la_avdecc_entity_model_AvbInterfaceNodeStaticModel_clockIdentity", arg1);
 
@@ -718,7 +718,7 @@ internal static partial class avdeccPINVOKE {
 
   internal static void la_avdecc_entity_model_AvbInterfaceNodeStaticModel_logSyncInterval_set(HandleRef self, byte arg1) => la.native.NativeStore.Set(self, "la_avdecc_entity_model_AvbInterfaceNodeStaticModel_logSyncInterval", arg1);
 
-  internal static IntPtr la_avdecc_entity_model_AvbInterfaceNodeStaticModel_macAddress_get(HandleRef self) => la.native.NativeStore.GetRef(self, "la_avdecc_entity_model_AvbInterfaceNodeStaticModel_macAddress");
+  internal static IntPtr la_avdecc_entity_model_AvbInterfaceNodeStaticModel_macAddress_get(HandleRef self) => la.native.NativeHandles.Ref(la.native.NativeHandles.Get<la.native.AvbInterfaceNodeStaticModel>(self).MacAddress);
 
   internal static void la_avdecc_entity_model_AvbInterfaceNodeStaticModel_macAddress_set(HandleRef self, HandleRef arg1) => la.native.NativeStore.SetRef(self, "la_avdecc_entity_model_AvbInterfaceNodeStaticModel_macAddress", arg1);
 

@@ -3,10 +3,18 @@
 namespace la.native {
 
 /// <summary>
-/// An audio cluster.
+/// One audio cluster of a stream port.
 /// </summary>
 public class AudioClusterNode : EntityModelNode {
+  /// <summary>
+  /// Read-only descriptor fields.
+  /// </summary>
+  public AudioClusterNodeStaticModel StaticModel { get; set; } = new AudioClusterNodeStaticModel();
 
+  /// <summary>
+  /// Changeable descriptor fields.
+  /// </summary>
+  public AudioClusterNodeDynamicModel DynamicModel { get; set; } = new AudioClusterNodeDynamicModel();
 }
 
 }

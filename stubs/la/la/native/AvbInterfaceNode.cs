@@ -7,6 +7,11 @@ namespace la.native {
 /// </summary>
 public class AvbInterfaceNode : EntityModelNode {
   /// <summary>
+  /// Read-only descriptor fields.
+  /// </summary>
+  public AvbInterfaceNodeStaticModel StaticModel { get; set; } = new AvbInterfaceNodeStaticModel();
+
+  /// <summary>
   /// Changeable fields and state.
   /// </summary>
   public AvbInterfaceNodeDynamicModel DynamicModel { get; set; } = new AvbInterfaceNodeDynamicModel();

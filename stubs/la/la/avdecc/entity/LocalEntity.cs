@@ -84,23 +84,31 @@ public class LocalEntity : IDisposable {
   }
 
   /// <summary>
-  /// Result of an AEM command (protocol codes; InternalError is the library's own).
+  /// Result of an AEM command (protocol codes; UnknownEntity and InternalError are the library's own).
   /// </summary>
   public enum AemCommandStatus {
     Success = 0,
     NotImplemented = 1,
+    NoSuchDescriptor = 2,
     LockedByOther = 3,
+    BadArguments = 7,
     NotSupported = 11,
     StreamIsRunning = 12,
+    UnknownEntity = 998,
     InternalError = 999,
   }
 
   /// <summary>
-  /// Result of an address access command (protocol codes; InternalError is the library's own).
+  /// Result of an address access command (protocol codes; Aborted, UnknownEntity and InternalError are
+  /// the library's own).
   /// </summary>
   public enum AaCommandStatus {
     Success = 0,
     NotImplemented = 1,
+    AddressTooHigh = 3,
+    AddressInvalid = 4,
+    Aborted = 997,
+    UnknownEntity = 998,
     InternalError = 999,
   }
 
@@ -116,6 +124,8 @@ public class LocalEntity : IDisposable {
   /// </summary>
   public enum ControlStatus {
     Success = 0,
+    ListenerUnknownID = 1,
+    TalkerUnknownID = 2,
     NotSupported = 31,
   }
 }

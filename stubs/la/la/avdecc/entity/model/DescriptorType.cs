@@ -5,6 +5,8 @@ namespace la.avdecc.entity.model {
 /// Type of a descriptor.
 /// </summary>
 public enum DescriptorType {
+  Entity = 0x0000,
+  MemoryObject = 0x000b,
 }
 
 }

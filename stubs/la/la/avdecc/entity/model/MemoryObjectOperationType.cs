@@ -5,6 +5,8 @@ namespace la.avdecc.entity.model {
 /// Operation on a memory object.
 /// </summary>
 public enum MemoryObjectOperationType {
+  StoreAndReboot = 1,
+  Upload = 4,
 }
 
 }
