@@ -4,7 +4,6 @@ using ControllerServiceModel;
 using ControllerServiceModel.Datastore;
 using ControllerServiceModel.Datastore.Model;
 using ControllerServiceModel.Exceptions;
-using ControllerServiceModel.Extensions;
 using Google.Protobuf;
 using Google.Protobuf.WellKnownTypes;
 using Grpc.Core;
