@@ -1,8 +1,5 @@
 using System.Runtime.InteropServices;
 using ControllerGrpc.grpc;
-using ControllerService;
-using DrasaZa;
-using la.networkInterface;
 using NLog;
 
 namespace ControllerGrpc;
@@ -58,27 +55,10 @@ public static class Program
             stopRequested.Set();
         });
 
-        var networkInterfacesProvider = new LaNetworkInterfacesProvider();
-        ControllerService.ControllerService controllerService;
-        GrpcServer server;
+        RunningService running;
         try
         {
-            var config = new ControllerServiceConfig(
-                networkInterfacesProvider,
-                new LaAvdeccEntitiesControllerFactory(),
-                new SettingsManager(settingsDir));
-            controllerService = new ControllerService.ControllerService(config);
-
-            // Registered after the service has subscribed to the provider, so the interfaces the
-            // helper reports at registration reach the service.
-            NetworkInterfaceHelper.registerObserver(networkInterfacesProvider);
-
-            server = new GrpcServer(host, port, new GrpcServer.Context
-            {
-                NetworkInterfacesDataStore = controllerService.NetworkInterfacesDataStore,
-                ControllerManager = controllerService
-            });
-            server.Start();
+            running = RunningService.Start(host, port, settingsDir);
         }
         catch (Exception ex)
         {
@@ -91,9 +71,7 @@ public static class Program
         stopRequested.Wait();
 
         _logger.Info("Stopping");
-        server.Stop();
-        NetworkInterfaceHelper.unregisterObserver(networkInterfacesProvider);
-        controllerService.Stop();
+        running.Dispose();
         _logger.Info("Stopped");
         LogManager.Shutdown();
         return 0;
