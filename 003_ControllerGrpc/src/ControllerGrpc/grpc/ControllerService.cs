@@ -336,33 +336,32 @@ namespace ControllerGrpc.grpc
         {
             return RequestHandlerHelper.HandleRequestSafe<Task>(() =>
             {
-                // Each progress report is written to the response stream unless the call has been
-                // cancelled. Writes can race with the end of the call, so
-                // InvalidOperationException from a completed stream is swallowed.
-                var progress = new Progress<FirmwareUpgradeProgressData>(async progressData =>
-                {
-                    if (!context.CancellationToken.IsCancellationRequested)
+                // Each progress report is written to the response stream, in order, unless the call
+                // has been cancelled.
+                var progress = new ResponseStreamProgress<FirmwareUpgradeProgressData, FirmwareUpgradeResponse>(responseStream,
+                    progressData => new FirmwareUpgradeResponse
                     {
-                        try
-                        {
-                            await responseStream.WriteAsync(new FirmwareUpgradeResponse
-                            {
-                                EntityId = request.EntityId,
-                                Progress = progressData.Progress,
-                                State = MapProgressState(progressData.State)
-                            });
-                        }
-                        catch (InvalidOperationException)
-                        {
-                            //ignore write after completed call
-                        }
-                    }
-                });
+                        EntityId = request.EntityId,
+                        Progress = progressData.Progress,
+                        State = MapProgressState(progressData.State)
+                    }, context.CancellationToken);
 
-                // The returned task is the firmware upgrade itself, so the server stream stays
-                // open until the upgrade finishes or the token cancels it.
-                return _controllerManager.RedundantAvdeccEntitiesController.PerformFirmwareUpgrade
-                    (request.EntityId, request.Content.ToByteArray(), progress, context.CancellationToken);
+                // The server stream stays open until the upgrade finishes or the token cancels it,
+                // and its last report is written.
+                async Task UpgradeAndReport(Task upgrade)
+                {
+                    try
+                    {
+                        await upgrade;
+                    }
+                    finally
+                    {
+                        await progress.Written;
+                    }
+                }
+
+                return UpgradeAndReport(_controllerManager.RedundantAvdeccEntitiesController.PerformFirmwareUpgrade
+                    (request.EntityId, request.Content.ToByteArray(), progress, context.CancellationToken));
             });
         }
 

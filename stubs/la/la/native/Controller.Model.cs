@@ -394,13 +394,28 @@ internal partial class Controller {
     }
   }
 
+  /// <summary>
+  /// Tells the observers of the stream info of a stream input (a bound input probes its talker, an
+  /// unbound one does not), then of its connection and counters.
+  /// </summary>
   private void NotifyInputConnection(ControlledEntity listener, ushort streamIndex, StreamInputNode input) {
     var info = input.DynamicModel.ConnectionInfo;
+    var dynamicInfo = input.DynamicModel.StreamDynamicInfo ??= new StreamDynamicInfo();
+    dynamicInfo.ProbingStatus = ProbingStatusOf(info.State);
+    Notify(listener, (o, c, e) => o.onStreamInputDynamicInfoChanged(c, e, streamIndex, new la.avdecc.entity.model.StreamDynamicInfo(NativeHandles.Ref(dynamicInfo), false)));
     Notify(listener, (o, c, e) => o.onStreamInputConnectionChanged(c, e, streamIndex, new la.avdecc.entity.model.StreamInputConnectionInfo(NativeHandles.Ref(info), false), false));
     var counters = input.DynamicModel.Counters;
     if (counters != null) {
       Notify(listener, (o, c, e) => o.onStreamInputCountersChanged(c, e, streamIndex, new StreamInputCounters(NativeHandles.Ref(counters), false)));
     }
+  }
+
+  /// <summary>
+  /// Probing status of a stream input in a connection state: disabled (0) when not bound, active (2)
+  /// when connected, passive (1, waiting for the talker) otherwise.
+  /// </summary>
+  public static la.avdecc.entity.model.ProbingStatus ProbingStatusOf(ConnectionState state) {
+    return (la.avdecc.entity.model.ProbingStatus)(state switch { ConnectionState.Connected => 2, ConnectionState.NotConnected => 0, _ => 1 });
   }
 
   private void NotifyOutputConnections(ControlledEntity talker, ushort streamIndex, StreamOutputNode output) {

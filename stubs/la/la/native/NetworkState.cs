@@ -61,7 +61,8 @@
 // }
 //
 // A connection lives on the listener (connectionInfo); the talkers' "connections" lists are rebuilt from
-// the listeners when entities are loaded. Channel mappings of a configuration name the audio cluster by
+// the listeners when entities are loaded, and a listener's "probingStatus" (stream dynamic info), when
+// not given, follows its connection state. Channel mappings of a configuration name the audio cluster by
 // its descriptor index (stream port baseCluster + clusterOffset). A file for one virtual entity has the
 // same format with one entity, or is that entity's object alone.
 using System;
@@ -341,6 +342,7 @@ internal static class NetworkState {
       }
       foreach (var stream in configuration.StreamInputs.Values) {
         PrepareStream(stream, stream.DynamicModel);
+        stream.DynamicModel.StreamDynamicInfo!.ProbingStatus ??= Controller.ProbingStatusOf(stream.DynamicModel.ConnectionInfo.State);
         stream.DynamicModel.Counters ??= new Dictionary<la.avdecc.entity.StreamInputCounterValidFlag, uint> {
           [la.avdecc.entity.StreamInputCounterValidFlag.MediaLocked] = 0,
           [la.avdecc.entity.StreamInputCounterValidFlag.MediaUnlocked] = 0,
