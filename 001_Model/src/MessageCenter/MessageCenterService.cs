@@ -171,7 +171,8 @@ public class MessageCenterService : IMessageCenterService
             // Invariant culture keeps number and date formatting independent of the user's locale.
             using (var csv = new CsvWriter(writer, CultureInfo.InvariantCulture))
             {
-                await csv.WriteRecordsAsync(_messages);
+                // A copy, because messages keep arriving from the service while the file is written.
+                await csv.WriteRecordsAsync(_messages.ToList());
             }
             // Reported only after the write completed without throwing.
             _countlyInfoService.ReportSaveMessageLogs();

@@ -229,7 +229,7 @@ namespace ViewModels.Services
         // Zero delay and a path that does not end in the device itself: the second-last entry is
         // kept so the peer walk can skip it. A path of at most two entries makes the device grand
         // leader.
-        if (avbInterface.PropagationDelay == 0 && avbInterface.AsPath[^1] != diagramEntity.ClockIdentity)
+        if (avbInterface.PropagationDelay == 0 && avbInterface.AsPath.Count > 0 && avbInterface.AsPath[^1] != diagramEntity.ClockIdentity)
         {
           diagramEntity.IsPtpGrandLeader = avbInterface.AsPath.Count <= 2;
           if (avbInterface.AsPath.Count > 1)

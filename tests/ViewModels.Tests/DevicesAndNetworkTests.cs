@@ -1,0 +1,57 @@
+using System.Text.Json.Nodes;
+using EndToEnd.Tests;
+using Model.Counters;
+using Model.SamplingRate;
+using ViewModels.CommandArgs;
+using ViewModels.Devices;
+using ViewModels.Network;
+using ViewModels.Network.Diagram;
+using static ViewModels.Tests.Session;
+
+namespace ViewModels.Tests;
+
+public class DevicesAndNetworkTests
+{
+    [Fact]
+    public async Task Devices_tab_renames_a_device_and_sets_the_sampling_rate_of_all()
+    {
+        using var s = new Session();
+        var tab = s.Client.MainWindow.Tabs.OfType<DevicesMainTabViewModel>().Single();
+        Until(() => tab.Devices.Count == 2, "devices tab");
+        var stagebox = tab.Devices.Single(d => d.CoreDevice.EntityId == Stagebox);
+
+        await tab.ChangeDeviceNameCommand.ExecuteAsync(new NameChangedCommandArgs("FOH Rack", stagebox));
+        Until(() => s.Services.ControllerService.GetDevice(Stagebox).Name == "FOH Rack" && stagebox.Name == "FOH Rack", "renamed");
+
+        await tab.SamplingRateChangedCommand.ExecuteAsync(Freq.From96kHz);
+        Until(() => tab.Devices.All(d => d.SamplingRate == Freq.From96kHz), "96 kHz on every device");
+        Assert.Equal(Freq.From96kHz, tab.SelectedSamplingRate);
+    }
+
+    [Fact]
+    public async Task Network_tab_counts_a_listener_whose_error_counter_rose()
+    {
+        // The amplifier's input already counted sequence-number mismatches that nobody confirmed.
+        var network = JsonNode.Parse(File.ReadAllText(ServiceHost.Data("network.json")))!;
+        network["entities"]![1]!["entityNode"]!["configurations"]!["0"]!["streamInputs"]!["0"]!["dynamicModel"]!["counters"] =
+            new JsonObject { ["SeqNumMismatch"] = 3 };
+        var file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "network.json");
+        File.WriteAllText(file, network.ToJsonString());
+        using var s = new Session(file);
+        var status = (NetworkStatusViewModel)s.Client.MainWindow.Tabs.OfType<NetworkMainTabViewModel>().Single().NetworkStatusVM;
+        var errors = (NetworkErrorsViewModel)status.NetworkErrorsVM;
+        var diagram = (NetworkDiagramViewModel)status.NetworkDiagramVM;
+        var seqNum = errors.Errors.Single(e => e.ErrorType == ErrorType.InputStreamSeqNumMismatch);
+        Assert.Equal(0, seqNum.AffectedDevicesCount);
+
+        // Binding the stream makes the listener report its counters again.
+        await s.Services.ControllerService.BindStream(Amplifier, 0, Stagebox, 0);
+        Until(() => seqNum.AffectedDevicesCount == 1, "error counted");
+        Assert.Equal(1ul, s.Services.ErrorCountersService.GetErrorCounterForEntity(Amplifier, ErrorType.InputStreamSeqNumMismatch));
+
+        errors.SelectedError = seqNum;
+        Until(() => diagram.LayoutDefinition?.ItemsLayout.Keys.OfType<DiagramEntity>().Any(d => d.EntityId == Amplifier) == true, "diagram");
+        diagram.ConfirmErrorCommand.Execute(diagram.LayoutDefinition!.ItemsLayout.Keys.OfType<DiagramEntity>().Single(d => d.EntityId == Amplifier));
+        Until(() => seqNum.AffectedDevicesCount == 0, "error confirmed");
+    }
+}
