@@ -5,9 +5,5 @@ namespace ViewModels
     /// </summary>
     public interface IAppTab
     {
-        /// <summary>
-        /// The caption of the tab.
-        /// </summary>
-        string TabName { get; }
     }
 }

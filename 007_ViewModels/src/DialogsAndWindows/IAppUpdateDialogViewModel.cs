@@ -5,8 +5,4 @@ namespace ViewModels.DialogsAndWindows;
 /// </summary>
 public interface IAppUpdateDialogViewModel
 {
-    /// <summary>
-    /// The user's answer, or null when none was given.
-    /// </summary>
-    AppUpdateDialogResponse? Response { get; }
 }

@@ -1,6 +1,3 @@
-using ViewModels.CommonObservables;
-using ViewModels.Services.Interfaces.Dialogs;
-
 namespace ViewModels.DialogsAndWindows;
 
 /// <summary>
@@ -8,8 +5,4 @@ namespace ViewModels.DialogsAndWindows;
 /// </summary>
 public interface IFirmwareUpgradeDialogViewModelFactory
 {
-    /// <summary>
-    /// Creates the dialog view model for uploading the firmware image to the device.
-    /// </summary>
-    IFirmwareUpgradeDialogViewModel Create(IFirmwareUpgradeDialogService firmwareUpgradeDialogService, ObservableDevice device, byte[] content);
 }

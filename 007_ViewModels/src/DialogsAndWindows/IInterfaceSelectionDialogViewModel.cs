@@ -7,8 +7,4 @@ namespace ViewModels.DialogsAndWindows;
 /// </summary>
 public interface IInterfaceSelectionDialogViewModel : IDisposable
 {
-    /// <summary>
-    /// True when confirmed, false when cancelled, null while open.
-    /// </summary>
-    bool? Result { get; }
 }

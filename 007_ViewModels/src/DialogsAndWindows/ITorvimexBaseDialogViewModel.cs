@@ -18,34 +18,9 @@ public interface ITorvimexBaseDialogViewModel
     object? Content { get; set; }
 
     /// <summary>
-    /// Primary button to display, or null for none.
-    /// </summary>
-    object? PrimaryButtonContent { get; set; }
-
-    /// <summary>
-    /// Secondary button to display, or null for none.
-    /// </summary>
-    object? SecondaryButtonContent { get; set; }
-
-    /// <summary>
-    /// Cancel button to display.
-    /// </summary>
-    object CancelButtonContent { get; set; }
-
-    /// <summary>
     /// Run when the primary button is pressed.
     /// </summary>
     ICommand? PrimaryButtonCommand { get; set; }
-
-    /// <summary>
-    /// Run when the secondary button is pressed.
-    /// </summary>
-    ICommand? SecondaryButtonCommand { get; set; }
-
-    /// <summary>
-    /// Run when the cancel button is pressed.
-    /// </summary>
-    ICommand? CancelButtonCommand { get; set; }
 
     /// <summary>
     /// The answer, set by the button commands before the dialog closes.

@@ -5,8 +5,4 @@ namespace ViewModels.MessageCenter;
 /// </summary>
 public interface IMessageCenterWindowViewModel
 {
-    /// <summary>
-    /// Called when the floating window closes; saves its grid layout.
-    /// </summary>
-    void Closing();
 }

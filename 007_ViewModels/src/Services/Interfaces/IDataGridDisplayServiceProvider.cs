@@ -5,9 +5,5 @@ namespace ViewModels.Services.Interfaces
     /// </summary>
     public interface IDataGridDisplayServiceProvider
     {
-        /// <summary>
-        /// The display service of the window's data grids.
-        /// </summary>
-        IDataGridDisplayService GetDisplayService();
     }
 }

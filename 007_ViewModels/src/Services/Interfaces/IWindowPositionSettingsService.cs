@@ -1,5 +1,3 @@
-using ViewModels.Settings;
-
 namespace ViewModels.Services.Interfaces
 {
     /// <summary>
@@ -7,9 +5,5 @@ namespace ViewModels.Services.Interfaces
     /// </summary>
     public interface IWindowPositionSettingsService
     {
-        /// <summary>
-        /// The stored main window position.
-        /// </summary>
-        WindowPositionSettings WindowPositionSettings { get; set; }
     }
 }
