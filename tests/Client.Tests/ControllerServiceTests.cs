@@ -37,6 +37,24 @@ public class ControllerServiceTests
     }
 
     [Fact]
+    public void DeviceBackOnlineInOneBatchReplacesTheOldInstance()
+    {
+        _adapter.Raise(new EntityDiscoveryEventReceivedEventArgs(Build.Online(1)));
+        Build.Until(() => _service.GetDevices().Count == 1);
+        var old = _service.GetDevices()[0];
+        DeviceCollectionChangedEventArgs? change = null;
+        _service.DeviceCollectionChanged += (_, e) => change = e;
+
+        _adapter.Raise(new EntityDiscoveryEventReceivedEventArgs(new EntityOfflineEventDto(1)));
+        _adapter.Raise(new EntityDiscoveryEventReceivedEventArgs(Build.Online(1)));
+        Build.Until(() => change != null);
+
+        Assert.Same(old, Assert.Single(change!.RemovedDevices));
+        Assert.NotSame(old, Assert.Single(change.AddedDevices));
+        Assert.Same(change.AddedDevices[0], _service.GetDevices().Single());
+    }
+
+    [Fact]
     public async Task BindStreamPreviewsClockDomainsThenSendsTheRequest()
     {
         _adapter.Raise(new EntityDiscoveryEventReceivedEventArgs(Build.Online(1, clockReference: 5)));

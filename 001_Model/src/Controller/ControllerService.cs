@@ -246,7 +246,15 @@ public class ControllerService : IControllerService
             var lastOnline = events.LastOrDefault(e => e.EntityOnlineEvent != null);
             if (last.EntityOnlineEvent != null)
             {
-                // A fresh Device replaces any earlier instance for this id.
+                // A fresh Device replaces any earlier instance for this id; one still online is
+                // marked offline and reported as removed, so consumers drop it before adding the
+                // fresh one.
+                if (_devices.TryGetValue(kvp.Key, out var replaced) && replaced.IsOnline)
+                {
+                    removed.Add(replaced);
+                    replaced.MarkAsOffline();
+                }
+
                 var deviceToAdd = new Device(last.EntityOnlineEvent, this, _streamInfoService);
                 added.Add(deviceToAdd);
                 _devices[deviceToAdd.EntityId] = deviceToAdd;
