@@ -52,6 +52,17 @@ public class ControllerServiceTests
         Assert.Same(old, Assert.Single(change!.RemovedDevices));
         Assert.NotSame(old, Assert.Single(change.AddedDevices));
         Assert.Same(change.AddedDevices[0], _service.GetDevices().Single());
+
+        // Offline, online and offline again in one batch: the device is gone.
+        var fresh = change.AddedDevices[0];
+        change = null;
+        _adapter.Raise(new EntityDiscoveryEventReceivedEventArgs(new EntityOfflineEventDto(1)));
+        _adapter.Raise(new EntityDiscoveryEventReceivedEventArgs(Build.Online(1)));
+        _adapter.Raise(new EntityDiscoveryEventReceivedEventArgs(new EntityOfflineEventDto(1)));
+        Build.Until(() => change != null);
+        Assert.Same(fresh, Assert.Single(change!.RemovedDevices));
+        Assert.False(fresh.IsOnline);
+        Assert.Empty(_service.GetDevices());
     }
 
     [Fact]

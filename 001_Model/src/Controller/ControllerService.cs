@@ -263,8 +263,13 @@ public class ControllerService : IControllerService
                 // notification aggregation
             else if (lastOnline != null)
             {
-                // Stored with the data from its latest online event. It appears in neither the
-                // added nor the removed list.
+                // Stored with the data from its latest online event. The new instance appears in
+                // neither list; a previously online instance is marked offline and reported removed.
+                if (_devices.TryGetValue(kvp.Key, out var previous) && previous.IsOnline)
+                {
+                    removed.Add(previous);
+                    previous.MarkAsOffline();
+                }
                 var deviceToAdd = new Device(lastOnline.EntityOnlineEvent!, this, _streamInfoService);
                 deviceToAdd.MarkAsOffline();
                 _devices[deviceToAdd.EntityId] = deviceToAdd;
