@@ -31,10 +31,10 @@ public class DevicesAndNetworkTests
     [Fact]
     public async Task Network_tab_counts_a_listener_whose_error_counter_rose()
     {
-        // The amplifier's input already counted sequence-number mismatches that nobody confirmed.
+        // The amplifier's input already counted sequence-number mismatches before the client saw it.
         var network = JsonNode.Parse(File.ReadAllText(ServiceHost.Data("network.json")))!;
         network["entities"]![1]!["entityNode"]!["configurations"]!["0"]!["streamInputs"]!["0"]!["dynamicModel"]!["counters"] =
-            new JsonObject { ["SeqNumMismatch"] = 3 };
+            new JsonObject { ["SeqNumMismatch"] = 3, ["StreamInterrupted"] = 0 };
         var file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "network.json");
         File.WriteAllText(file, network.ToJsonString());
         using var s = new Session(file);
@@ -42,16 +42,20 @@ public class DevicesAndNetworkTests
         var errors = (NetworkErrorsViewModel)status.NetworkErrorsVM;
         var diagram = (NetworkDiagramViewModel)status.NetworkDiagramVM;
         var seqNum = errors.Errors.Single(e => e.ErrorType == ErrorType.InputStreamSeqNumMismatch);
-        Assert.Equal(0, seqNum.AffectedDevicesCount);
+        var interrupted = errors.Errors.Single(e => e.ErrorType == ErrorType.InputStreamInterrupted);
 
-        // Binding the stream makes the listener report its counters again.
+        // Binding the stream makes the listener report its unchanged counters again; the talker
+        // leaving then interrupts the stream.
         await s.Services.ControllerService.BindStream(Amplifier, 0, Stagebox, 0);
-        Until(() => seqNum.AffectedDevicesCount == 1, "error counted");
-        Assert.Equal(1ul, s.Services.ErrorCountersService.GetErrorCounterForEntity(Amplifier, ErrorType.InputStreamSeqNumMismatch));
+        Until(() => s.Services.StreamConnectionsService.GetAvailableConnectionsForListener(Amplifier).Count == 1, "bound");
+        await s.Services.ControllerService.UnloadVirtualEntities([Stagebox]);
+        Until(() => interrupted.AffectedDevicesCount == 1, "error counted");
+        Assert.Equal(0, seqNum.AffectedDevicesCount);
+        Assert.Equal(1ul, s.Services.ErrorCountersService.GetErrorCounterForEntity(Amplifier, ErrorType.InputStreamInterrupted));
 
-        errors.SelectedError = seqNum;
+        errors.SelectedError = interrupted;
         Until(() => diagram.LayoutDefinition?.ItemsLayout.Keys.OfType<DiagramEntity>().Any(d => d.EntityId == Amplifier) == true, "diagram");
         diagram.ConfirmErrorCommand.Execute(diagram.LayoutDefinition!.ItemsLayout.Keys.OfType<DiagramEntity>().Single(d => d.EntityId == Amplifier));
-        Until(() => seqNum.AffectedDevicesCount == 0, "error confirmed");
+        Until(() => interrupted.AffectedDevicesCount == 0, "error confirmed");
     }
 }

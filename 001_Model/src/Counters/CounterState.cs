@@ -8,7 +8,7 @@ public class CounterState(ulong value)
 {
     private ulong _current = value;
 
-    public ulong Confirmed { get; set; } = 0;
+    public ulong Confirmed { get; set; } = value;
     public ulong Current => _current;
 
     /// <returns>Sensor Error state did change</returns>

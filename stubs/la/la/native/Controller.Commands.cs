@@ -35,11 +35,12 @@ internal partial class Controller {
   private readonly Dictionary<ulong, int> _identifications = new Dictionary<ulong, int>();
 
   /// <summary>
-  /// Takes a virtual entity offline.
+  /// Takes a virtual entity offline; the stream inputs it was sending to are interrupted.
   /// </summary>
   public void UnloadVirtualEntity(ulong entityId) {
     if (GetEntity(entityId) is { IsVirtual: true }) {
       RemoveEntity(entityId);
+      InterruptListenersOf(entityId);
       RefreshMediaClockChains(true);
     }
   }

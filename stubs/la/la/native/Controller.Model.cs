@@ -423,6 +423,23 @@ internal partial class Controller {
     Notify(talker, (o, c, e) => o.onStreamOutputConnectionsChanged(c, e, streamIndex, new StreamIdentificationSet(NativeHandles.Ref(connections), false)));
   }
 
+  /// <summary>
+  /// The stream inputs connected to a talker that left the network stop receiving: each counts an
+  /// interruption and tells the observers of its counters.
+  /// </summary>
+  private void InterruptListenersOf(ulong talkerId) {
+    foreach (var listener in GetEntities()) {
+      foreach (var (streamIndex, input) in listener.GetCurrentConfigurationNode().StreamInputs) {
+        var info = input.DynamicModel.ConnectionInfo;
+        var counters = input.DynamicModel.Counters;
+        if (counters != null && info.State == ConnectionState.Connected && info.TalkerStream.EntityID.Value == talkerId) {
+          Count(counters, la.avdecc.entity.StreamInputCounterValidFlag.StreamInterrupted);
+          Notify(listener, (o, c, e) => o.onStreamInputCountersChanged(c, e, streamIndex, new StreamInputCounters(NativeHandles.Ref(counters), false)));
+        }
+      }
+    }
+  }
+
   private static void Count<TFlag>(Dictionary<TFlag, uint>? counters, TFlag flag) where TFlag : notnull {
     if (counters != null) {
       counters[flag] = counters.TryGetValue(flag, out var value) ? value + 1 : 1;
