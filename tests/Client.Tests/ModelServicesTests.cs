@@ -107,6 +107,11 @@ public class ModelServicesTests
         Assert.Equal(1, service.GetNumberOfEntitiesWithError(ErrorType.AecpTimeout));
         Assert.Equal(0, service.GetNumberOfEntitiesWithError(ErrorType.InputStreamLateTimestamp));
 
+        // A counter that restarted below the confirmed value counts from zero again.
+        service.ConfirmError(1, ErrorType.AecpTimeout);
+        entityCounters.Raise(new EntityCountersReceivedEventArgs(1, new() { [EntityCountersType.AecpTimeout] = 1 }));
+        Assert.Equal(1ul, service.GetErrorCounterForEntity(1, ErrorType.AecpTimeout));
+
         controllerAdapter.Raise(new EntityDiscoveryEventReceivedEventArgs(new EntityOfflineEventDto(1)));
         Build.Until(() => service.GetNumberOfEntitiesWithError(ErrorType.AecpTimeout) == 0);
     }

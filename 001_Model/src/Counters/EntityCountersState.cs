@@ -78,7 +78,9 @@ namespace Model.Counters
             {
                 if (_entityCounters.TryGetValue(errorType, out var aecpState))
                 {
-                    return aecpState.Current - aecpState.Confirmed;
+                    return aecpState.Current >= aecpState.Confirmed
+                        ? aecpState.Current - aecpState.Confirmed
+                        : aecpState.Current;
                 }
                 return 0;
             }
