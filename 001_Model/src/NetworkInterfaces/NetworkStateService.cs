@@ -108,10 +108,10 @@ public class NetworkStateService : INetworkStateService
                 _secondaryInterface = _networkInterfaceService.GetInterfaceById(selectedInterfaceChangedEvent.InterfaceId) ?? _notSelectedNetworkInterface;
             }
 
-            // Passes the raw lookup, which is null for an unknown id. Fires for any index, not
+            // Passes the lookup with the sentinel for an unknown id. Fires for any index, not
             // only 0 or 1.
             InterfaceChanged?.Invoke(this,
-                new InterfaceChangedEventArgs(_networkInterfaceService.GetInterfaceById(selectedInterfaceChangedEvent.InterfaceId),
+                new InterfaceChangedEventArgs(_networkInterfaceService.GetInterfaceById(selectedInterfaceChangedEvent.InterfaceId) ?? _notSelectedNetworkInterface,
                     selectedInterfaceChangedEvent.Index));
         }
 
