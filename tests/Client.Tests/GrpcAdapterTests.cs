@@ -103,8 +103,9 @@ public sealed class GrpcAdapterTests : IDisposable
         var service = new StreamConnectionsService(new GrpcStreamConnectionsAdapter(_channel));
         service.StartListening();
 
-        Build.Until(() => service.AvailableConnections.Count == 2);
+        Build.Until(() => service.AvailableConnections.Count == 3);
         Assert.False(service.GetAvailableConnectionsForListener(1).Single().HasConnectionError);
+        Assert.Equal(2, service.GetAvailableConnectionsForTalker(2).Count);
         Assert.Equal("Different stream formats", service.GetAvailableConnectionsForListener(3).Single().ErrorDetails);
         service.StopListening();
     }
@@ -193,7 +194,8 @@ public sealed class GrpcAdapterTests : IDisposable
             IServerStreamWriter<Connection> responseStream, ServerCallContext context) =>
             StreamThenWait(responseStream, context,
                 new Connection { ListenerEntityId = 1, TalkerEntityId = 2, Status = ConnectionStatus.Connected },
-                new Connection { ListenerEntityId = 3, TalkerEntityId = 2, Status = ConnectionStatus.FormatError });
+                new Connection { ListenerEntityId = 3, TalkerEntityId = 2, Status = ConnectionStatus.FormatError },
+                new Connection { ListenerEntityId = 11, TalkerEntityId = 22, Status = ConnectionStatus.Connected });
     }
 
     private class FakeMessageCenter : MessageCenter.MessageCenterBase

@@ -62,7 +62,7 @@ public class StreamConnectionsService : IStreamConnectionsService
         List<StreamConnection> connections = [];
         // Reads the listener half, which is the start of the key.
         foreach (var (key, connection) in _streamConnections.Where(kvp =>
-                     kvp.Key.StartsWith($"{listenerEntityId}")))
+                     kvp.Key.StartsWith($"{listenerEntityId}_")))
         {
             connections.Add(connection);
         }
@@ -76,7 +76,7 @@ public class StreamConnectionsService : IStreamConnectionsService
         foreach (var (key, connection) in _streamConnections)
         {
             // Element 1 after splitting on the space is the talker half.
-            if (key.Split(' ')[1].StartsWith($"{talkerEntityId}"))
+            if (key.Split(' ')[1].StartsWith($"{talkerEntityId}_"))
             {
                 connections.Add(connection);
             }
