@@ -34,7 +34,8 @@ public static class DictionaryExtensions
         // null key throws.
         V value = defaultVal;
         dictionary.TryGetValue(key, out var inner);
-        inner?.TryGetValue(innerKey, out value);
+        if (inner == null || !inner.TryGetValue(innerKey, out value))
+            value = defaultVal;
         return value;
     }
 }
