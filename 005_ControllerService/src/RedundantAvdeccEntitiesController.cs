@@ -335,7 +335,7 @@ public class RedundantAvdeccEntitiesController : RedundantControllerOnlineStateM
 
         foreach (var listenerEntityId in listenerEntitiesId)
             Bind(new AvdeccConnection(listenerEntityId, listenerStreamIndex,
-                talkerEntityId, talkerStreamIndex, AvdeccConnectionType.RedundantSecondary));
+                talkerEntityId, talkerStreamIndex));
     }
 
     /// <summary>

@@ -17,7 +17,7 @@ public enum AvdeccConnectionType
     Unicast = 3,
     /// <summary>Requested by a controller client.</summary>
     Controller = 4,
-    /// <summary>Requested for several listeners at once.</summary>
+    /// <summary>Secondary connection of a redundant pair.</summary>
     RedundantSecondary = 5,
     /// <summary>Prepared redundant media connection.</summary>
     PrecompiledRedundantMedia = 6,
