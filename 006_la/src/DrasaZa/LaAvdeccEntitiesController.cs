@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -40,7 +41,7 @@ namespace DrasaZa
         /// Last configuration sent to each entity, kept so it can be reapplied without connections
         /// to offline talkers.
         /// </summary>
-        private readonly Dictionary<ulong, IEntityConfiguration> _lastConfiguration = new Dictionary<ulong, IEntityConfiguration>();
+        private readonly ConcurrentDictionary<ulong, IEntityConfiguration> _lastConfiguration = new ConcurrentDictionary<ulong, IEntityConfiguration>();
         public LaAvdeccEntitiesController(ushort progId, IVirtualControllerInterfaceDelegate virtualControllerInterfaceDelegate)
         {
             // The controller is wrapped once here and all calls go through that wrapper.
@@ -194,7 +195,7 @@ namespace DrasaZa
             // for the controller to report it.
             if (_controller.GetEntityConfigurationStatus(entityId) != la.atdeccAutomation.EntityConfiguration.Status.None)
             {
-                _lastConfiguration.Remove(entityId);
+                _lastConfiguration.TryRemove(entityId, out _);
                 _controller.ResetEntityConfiguration(entityId);
                 _configurationObserver.onEntityConfigurationStatusChanged(new la.avdecc.UniqueIdentifier(entityId),
                     la.atdeccAutomation.EntityConfiguration.Status.None);
