@@ -7,8 +7,7 @@ using la.avdecc.entity.controller;
 namespace DrasaZa {
     /// <summary>
     /// Answers every controller command synchronously on the caller's thread: each method calls its
-    /// handler exactly once before returning, except unregisterUnsolicitedNotifications, which
-    /// never calls it. Lock, configuration, entity name, stream input and output names and audio
+    /// handler exactly once before returning. Lock, configuration, entity name, stream input and output names and audio
     /// cluster names take their status from the delegate. Other setters report Success and echo the
     /// request without storing it. Getters and reads report NotImplemented with a
     /// default-constructed value.
@@ -117,12 +116,13 @@ namespace DrasaZa {
         }
 
         /// <summary>
-        /// The handler is never invoked here. A caller waiting on this callback to finish
-        /// unregistering will not be resumed, which differs from registerUnsolicitedNotifications.
+        /// Like registerUnsolicitedNotifications, Success is reported to the handler even though
+        /// nothing is unregistered.
         /// </summary>
         public override void unregisterUnsolicitedNotifications(UniqueIdentifier targetEntityID, Action<Interface, UniqueIdentifier, LocalEntity.AemCommandStatus> handler)
         {
             // do nothing as this end is closed end and every operation is by user control.
+            handler(this, targetEntityID, LocalEntity.AemCommandStatus.Success);
         }
 
         /// <summary>
