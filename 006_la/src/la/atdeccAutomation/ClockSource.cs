@@ -1,8 +1,7 @@
 namespace la.atdeccAutomation {
 /// <summary>
 /// Values are grouped by range: 10–17 internal clocks, 20–53 input streams and 100–115 external
-/// jack inputs. InputStreamN equals 20 + N, e.g. InputStream33 = 53. None is what
-/// EntityConfiguration.clockSource returns when unset.
+/// jack inputs. InputStreamN equals 20 + N, e.g. InputStream33 = 53.
 /// </summary>
 public enum ClockSource {
     None = 0,

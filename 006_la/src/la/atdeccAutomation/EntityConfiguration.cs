@@ -403,9 +403,8 @@ public class EntityConfiguration : IDisposable {
     get {
       OptClockSource tmp = new OptClockSource(atdeccAutomationPINVOKE.la_atdeccAutomation_EntityConfiguration_clockSource_get(swigCPtr), false);
       if (atdeccAutomationPINVOKE.SWIGPendingException.Pending) throw atdeccAutomationPINVOKE.SWIGPendingException.Retrieve();
-      // An unset clock source reads back as ClockSource.None, not null. The getter therefore never
-      // returns null, and an explicitly set None looks the same as unset.
-      return (tmp.has_value()) ? tmp.value() : ClockSource.None;
+      // An unset clock source reads back as null, so an explicitly set None stays distinct from unset.
+      return (tmp.has_value()) ? (ClockSource?)tmp.value() : null;
     } 
   }
 
