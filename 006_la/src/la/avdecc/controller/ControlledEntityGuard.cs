@@ -243,7 +243,7 @@ public class ControlledEntityGuard : IDisposable {
 
   public ushort? getIdentifyControlIndex() {
     OptUInt16 ret = new OptUInt16(avdeccControllerPINVOKE.la_avdecc_controller_ControlledEntityGuard_getIdentifyControlIndex(swigCPtr), false);
-    return ret.has_value() ? (ushort?)ret.value() : 0;
+    return ret.has_value() ? (ushort?)ret.value() : null;
   }
 
   public bool isEntityModelValidForCaching() {
