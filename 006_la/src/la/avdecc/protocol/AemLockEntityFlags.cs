@@ -73,7 +73,7 @@ public class AemLockEntityFlags : AemLockEntityFlagsTypedDefine {
     return avdeccEntityModelPINVOKE.la_avdecc_protocol_AemLockEntityFlags_toString(swigCPtr);
   }
 
-  public string ToString() {
+  public override string ToString() {
     return avdeccEntityModelPINVOKE.la_avdecc_protocol_AemLockEntityFlags_ToString(swigCPtr);
   }
 }

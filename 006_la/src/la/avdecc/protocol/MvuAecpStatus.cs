@@ -57,7 +57,7 @@ public class MvuAecpStatus : AecpStatus {
     return avdeccEntityModelPINVOKE.la_avdecc_protocol_MvuAecpStatus_toString(swigCPtr);
   }
 
-  public string ToString() {
+  public override string ToString() {
     return avdeccEntityModelPINVOKE.la_avdecc_protocol_MvuAecpStatus_ToString(swigCPtr);
   }
 }

@@ -73,7 +73,7 @@ public class MvuCommandType : MvuCommandTypedDefine {
     return avdeccEntityModelPINVOKE.la_avdecc_protocol_MvuCommandType_toString(swigCPtr);
   }
 
-  public string ToString() {
+  public override string ToString() {
     return avdeccEntityModelPINVOKE.la_avdecc_protocol_MvuCommandType_ToString(swigCPtr);
   }
 }

@@ -123,7 +123,7 @@ public class AvdeccFixedString : IDisposable {
     if (avdeccEntityModelPINVOKE.SWIGPendingException.Pending) throw avdeccEntityModelPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public string ToString() {
+  public override string ToString() {
     return avdeccEntityModelPINVOKE.la_avdecc_entity_model_AvdeccFixedString_ToString(swigCPtr);
   }
 
