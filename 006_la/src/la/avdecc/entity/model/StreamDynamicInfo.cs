@@ -172,7 +172,7 @@ public class StreamDynamicInfo : System.IDisposable {
     get {
       OptUInt32 ret = new OptUInt32(avdeccPINVOKE.la_avdecc_entity_model_StreamDynamicInfo_msrpAccumulatedLatency_get(swigCPtr), false);
       if (avdeccPINVOKE.SWIGPendingException.Pending) throw avdeccPINVOKE.SWIGPendingException.Retrieve();
-      return ret.has_value() ? new uint?(ret.value()) : new uint?(0u);
+      return ret.has_value() ? new uint?(ret.value()) : new uint?();
     } 
   }
 
@@ -200,7 +200,7 @@ public class StreamDynamicInfo : System.IDisposable {
     get {
       OptMsrpFailureCode ret = new OptMsrpFailureCode(avdeccPINVOKE.la_avdecc_entity_model_StreamDynamicInfo_msrpFailureCode_get(swigCPtr), false);
       if (avdeccPINVOKE.SWIGPendingException.Pending) throw avdeccPINVOKE.SWIGPendingException.Retrieve();
-      return ret.has_value() ? new MsrpFailureCode?(ret.value()) : new MsrpFailureCode?(default(MsrpFailureCode));
+      return ret.has_value() ? new MsrpFailureCode?(ret.value()) : new MsrpFailureCode?();
     } 
   }
 
@@ -213,7 +213,7 @@ public class StreamDynamicInfo : System.IDisposable {
     get {
       OptUInt64 ret = new OptUInt64(avdeccPINVOKE.la_avdecc_entity_model_StreamDynamicInfo_msrpFailureBridgeID_get(swigCPtr), false);
       if (avdeccPINVOKE.SWIGPendingException.Pending) throw avdeccPINVOKE.SWIGPendingException.Retrieve();
-      return ret.has_value() ? new ulong?(ret.value()) : new ulong?(0ul);
+      return ret.has_value() ? new ulong?(ret.value()) : new ulong?();
     } 
   }
 
@@ -226,7 +226,7 @@ public class StreamDynamicInfo : System.IDisposable {
     get {
       OptUInt16 ret = new OptUInt16(avdeccPINVOKE.la_avdecc_entity_model_StreamDynamicInfo_streamVlanID_get(swigCPtr), false);
       if (avdeccPINVOKE.SWIGPendingException.Pending) throw avdeccPINVOKE.SWIGPendingException.Retrieve();
-      return ret.has_value() ? new ushort?(ret.value()) : new ushort?((ushort)0);
+      return ret.has_value() ? new ushort?(ret.value()) : new ushort?();
     } 
   }
 
@@ -254,7 +254,7 @@ public class StreamDynamicInfo : System.IDisposable {
     get {
       OptProbingStatus ret = new OptProbingStatus(avdeccPINVOKE.la_avdecc_entity_model_StreamDynamicInfo_probingStatus_get(swigCPtr), false);
       if (avdeccPINVOKE.SWIGPendingException.Pending) throw avdeccPINVOKE.SWIGPendingException.Retrieve();
-      return ret.has_value() ? new ProbingStatus?(ret.value()) : new ProbingStatus?(default(ProbingStatus));
+      return ret.has_value() ? new ProbingStatus?(ret.value()) : new ProbingStatus?();
     } 
   }
 
