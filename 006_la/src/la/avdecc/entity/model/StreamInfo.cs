@@ -186,7 +186,7 @@ public class StreamInfo : System.IDisposable {
     get {
       OptProbingStatus ret = new OptProbingStatus(avdeccEntityModelPINVOKE.la_avdecc_entity_model_StreamInfo_probingStatus_get(swigCPtr), false);
       if (avdeccEntityModelPINVOKE.SWIGPendingException.Pending) throw avdeccEntityModelPINVOKE.SWIGPendingException.Retrieve();
-      return ret.has_value() ? new ProbingStatus?(ret.value()) : new ProbingStatus?(default(ProbingStatus));
+      return ret.has_value() ? new ProbingStatus?(ret.value()) : null;
     } 
   }
 
