@@ -93,7 +93,7 @@ public class StreamNodeDynamicModel : IDisposable {
     get {
       OptBool ret = new OptBool(avdeccPINVOKE.la_avdecc_entity_model_StreamNodeDynamicModel_isStreamRunning_get(swigCPtr), false);
       if (avdeccPINVOKE.SWIGPendingException.Pending) throw avdeccPINVOKE.SWIGPendingException.Retrieve();
-      return ret.has_value() ? (bool?)ret.value() : (bool?)false;
+      return ret.has_value() ? (bool?)ret.value() : (bool?)null;
     } 
   }
 
