@@ -179,7 +179,7 @@ public partial class ObservableDevice : ObservableObject
 
     public override int GetHashCode()
     {
-        return HashCode.Combine(CoreDevice, EntityId, Type, Vendor, Firmware, Name);
+        return CoreDevice.GetHashCode();
     }
 
     /// <summary>
