@@ -4,6 +4,7 @@ using Model.Counters;
 using Model.SamplingRate;
 using ViewModels.CommandArgs;
 using ViewModels.Devices;
+using ViewModels.DialogsAndWindows;
 using ViewModels.Network;
 using ViewModels.Network.Diagram;
 using static ViewModels.Tests.Session;
@@ -26,6 +27,12 @@ public class DevicesAndNetworkTests
         await tab.SamplingRateChangedCommand.ExecuteAsync(Freq.From96kHz);
         Until(() => tab.Devices.All(d => d.SamplingRate == Freq.From96kHz), "96 kHz on every device");
         Assert.Equal(Freq.From96kHz, tab.SelectedSamplingRate);
+
+        // Identifying a device that has just left the network shows the service's error.
+        await s.Services.ControllerService.UnloadVirtualEntities([Stagebox]);
+        Until(() => tab.Devices.Count == 1, "stagebox gone");
+        await tab.IdentifyCommand.ExecuteAsync(stagebox);
+        Assert.Contains(nameof(ExceptionDialogViewModel), s.Host.Calls);
     }
 
     [Fact]

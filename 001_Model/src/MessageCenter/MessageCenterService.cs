@@ -165,9 +165,9 @@ public class MessageCenterService : IMessageCenterService
         // Non-file URIs are ignored, with nothing written or reported.
         if (filePath.IsFile)
         {
-            // AbsolutePath is percent-escaped, e.g. "%20" for a space, so it is unescaped first.
-            // File.Create overwrites an existing file.
-            using var writer = new StreamWriter(File.Create(Uri.UnescapeDataString(filePath.AbsolutePath)));
+            // LocalPath gives an unescaped, platform-specific file path. File.Create overwrites an
+            // existing file.
+            using var writer = new StreamWriter(File.Create(filePath.LocalPath));
             // Invariant culture keeps number and date formatting independent of the user's locale.
             using (var csv = new CsvWriter(writer, CultureInfo.InvariantCulture))
             {

@@ -236,6 +236,11 @@ public partial class DevicesMainTabViewModel : ObservableObject, IDevicesMainTab
             {
                 await _torvimexDialogService.ShowDialog<IEntityLockedDialogViewModel>();
             }
+            catch (CommunicationException ex)
+            {
+                await _torvimexDialogService.ShowDialog(
+                    new ExceptionDialogViewModel(ex, _torvimexDialogService));
+            }
 
             // Identify is reported even when the device was locked and the dialog was shown; other
             // exceptions escape before the report.
@@ -320,8 +325,8 @@ public partial class DevicesMainTabViewModel : ObservableObject, IDevicesMainTab
             var filePath = await _filePickerDialogService.ShowOpenDialog(["*"]);
             if (filePath is not null)
             {
-                // AbsolutePath is percent-encoded, so it is unescaped to get a usable file path.
-                var fileContents = await File.ReadAllBytesAsync(Uri.UnescapeDataString(filePath.AbsolutePath));
+                // LocalPath gives an unescaped, platform-specific file path.
+                var fileContents = await File.ReadAllBytesAsync(filePath.LocalPath);
                 // The whole file is read into memory before the limit is checked; the cast lets it
                 // compare with the unsigned device maximum.
                 if ((ulong)fileContents.LongLength > observable.FirmwareUpgradeMaxLength)

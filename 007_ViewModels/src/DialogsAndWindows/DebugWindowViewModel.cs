@@ -133,9 +133,8 @@ public partial class DebugWindowViewModel : ObservableObject, IDebugWindowViewMo
         var file = await _filePickerDialogService.ShowOpenDialog(fileExtensions, _parentWindowTag);
         if (file is not null)
         {
-            // AbsolutePath is percent-encoded, e.g. "My%20Project.json", so it is unescaped back
-            // to "My Project.json" before use as a file path.
-            path = Uri.UnescapeDataString(file.AbsolutePath);
+            // LocalPath gives an unescaped, platform-specific file path.
+            path = file.LocalPath;
         }
 
         return path;

@@ -213,9 +213,8 @@ public partial class MainWindowViewModel : ObservableObject, IMainWindowViewMode
 
         if (uri is not null)
         {
-            // AbsolutePath is percent-encoded, so it is unescaped to turn sequences like %20 back
-            // into spaces before it is used as a file system path.
-            string filePath = System.Uri.UnescapeDataString(uri.AbsolutePath);
+            // LocalPath gives an unescaped, platform-specific file path.
+            string filePath = uri.LocalPath;
 
             try
             {

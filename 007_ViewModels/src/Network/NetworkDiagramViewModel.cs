@@ -98,7 +98,7 @@ public partial class NetworkDiagramViewModel : ObservableObject, INetworkDiagram
             return;
         }
 
-        // Only EntityLockedException is handled here; any other exception leaves the command
+        // A communication error is shown in a dialog; any other exception leaves the command
         // without reporting analytics.
         try
         {
@@ -108,8 +108,13 @@ public partial class NetworkDiagramViewModel : ObservableObject, INetworkDiagram
         {
             await _torvimexDialogService.ShowDialog<IEntityLockedDialogViewModel>();
         }
+        catch (CommunicationException ex)
+        {
+            await _torvimexDialogService.ShowDialog(
+                new ExceptionDialogViewModel(ex, _torvimexDialogService));
+        }
 
-        // Reached both after a successful identify and after the locked dialog closes.
+        // Reached both after a successful identify and after an error dialog closes.
         _analyticsService.ReportIdentify(ApplicationPlace.NetworkConfiguration);
     }
 

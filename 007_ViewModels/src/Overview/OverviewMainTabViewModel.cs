@@ -228,6 +228,11 @@ public partial class OverviewMainTabViewModel : ObservableObject, IOverviewMainT
 			{
 				await _torvimexDialogService.ShowDialog<IEntityLockedDialogViewModel>();
 			}
+			catch (CommunicationException ex)
+			{
+				await _torvimexDialogService.ShowDialog(
+					new ExceptionDialogViewModel(ex, _torvimexDialogService));
+			}
 			// Reported even when the device was locked and the dialog was shown instead.
 			_analyticsService.ReportIdentify(ApplicationPlace.Overview);
 		}

@@ -98,13 +98,18 @@ namespace ViewModels.Routing
          {
             try
             {
-               // Only EntityLockedException is handled. Any other exception propagates and skips
-               // the analytics report, while a locked device is still reported.
+               // A communication error is shown in a dialog. Any other exception propagates and
+               // skips the analytics report, while a locked device is still reported.
                await device.CoreDevice.Identify();
             }
             catch (EntityLockedException)
             {
                await _torvimexDialogService.ShowDialog<IEntityLockedDialogViewModel>();
+            }
+            catch (CommunicationException ex)
+            {
+               await _torvimexDialogService.ShowDialog(
+                  new ExceptionDialogViewModel(ex, _torvimexDialogService));
             }
 
             _analyticsService.ReportIdentify(ApplicationPlace.RoutingSection);
