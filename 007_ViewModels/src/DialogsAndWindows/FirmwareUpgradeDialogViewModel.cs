@@ -35,6 +35,7 @@ namespace ViewModels.DialogsAndWindows
 
         [ObservableProperty]
         [NotifyPropertyChangedFor(nameof(CanStart))]
+        [NotifyCanExecuteChangedFor(nameof(StartCommand))]
         private bool _isRunning;
 
         [ObservableProperty]
@@ -72,6 +73,7 @@ namespace ViewModels.DialogsAndWindows
                 _dispatcherService.EnqueueOnUiThread(() =>
                 {
                     OnPropertyChanged(nameof(CanStart));
+                    StartCommand.NotifyCanExecuteChanged();
                 });
             };
         }
@@ -134,7 +136,7 @@ namespace ViewModels.DialogsAndWindows
             IsRunning = false;
         }
 
-        [RelayCommand]
+        [RelayCommand(CanExecute = nameof(CanStart))]
         private async Task Start(object? args)
         {
             _analyticsService.ReportDeviceFirmwareUpgrade(FirmwareUpgradeAnalyticsEvent.StartInvoked);
