@@ -117,8 +117,8 @@ public partial class InterfaceSelectionDialogViewModel : ObservableObject, IInte
             // Keep the not-selected entry, both current selections even if they are disabled, and
             // every enabled interface.
             if (NetworkInterface.NotSelected.Equals(networkInterface) ||
-                networkInterface.Equals(SelectedPrimaryInterface) ||
-                networkInterface.Equals(SelectedSecondaryInterface) ||
+                networkInterface.Equals(SelectedPrimaryInterface?.CoreInterface) ||
+                networkInterface.Equals(SelectedSecondaryInterface?.CoreInterface) ||
                 networkInterface.IsEnabled)
             {
                 newInterfaces.Add(new ObservableNetworkInterface(networkInterface));
