@@ -38,12 +38,17 @@ public sealed partial class TorvimexDialogViewModel : TorvimexBaseDialogViewMode
 
     public override ICommand? CancelButtonCommand { get; set; }
 
+    private string _textBoxContent = string.Empty;
+
     /// <summary>
-    /// The generated TextBoxContent raises change notifications and starts empty. The other members
+    /// The TextBoxContent override raises change notifications and starts empty. The other members
     /// here are plain overrides and raise none.
     /// </summary>
-    [ObservableProperty]
-    private string _textBoxContent = string.Empty;
+    public override string TextBoxContent
+    {
+        get => _textBoxContent;
+        set => SetProperty(ref _textBoxContent, value);
+    }
 
     /// <summary>
     /// This override has its own backing field, so it also starts false.
