@@ -80,14 +80,15 @@ namespace ViewModels.Import
         }
 
         /// <summary>
-        /// IsError depends on IsOnline, so it is raised only when the online value actually
-        /// changed.
+        /// IsError and CanIdentify depend on IsOnline, so they are raised only when the online value
+        /// actually changed.
         /// </summary>
         private void SetOnlineState(bool isOnline)
         {
             if (SetProperty(ref _isOnline, isOnline, nameof(IsOnline)))
             {
                 OnPropertyChanged(nameof(IsError));
+                OnPropertyChanged(nameof(CanIdentify));
             }
         }
 
