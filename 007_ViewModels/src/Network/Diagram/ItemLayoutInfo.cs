@@ -31,5 +31,6 @@ public class ItemLayoutInfo(double left, double top, double width, double height
     {
         _left += oX;
         _top += oY;
+        _center = new(_left + _width / 2, _top + _height / 2);
     }
 }
