@@ -36,6 +36,9 @@ namespace ViewModels.Routing
          Talkers = new ObservableCollection<ObservableDevice>(controllerService.GetDevices(true)
             .Where(d => d.IsTalker).Select(d => new ObservableDevice(d)));
 
+         ListenersCount = Listeners.Count;
+         TalkersCount = Talkers.Count;
+
          // The event's thread is not guaranteed, and the bound collections are changed only on the
          // UI thread. Removals run before additions, so a device both removed and added in one
          // event ends up listed.
