@@ -68,6 +68,7 @@ public partial class RoutingOutputStream : ObservableOutputStream, IStreamItem
             if (e.PropertyName == nameof(CurrentFormat))
             {
                 StreamFormatDescription = ResolveFormatDescription(CurrentFormat);
+                HandleChannels();
             }
             else if (e.PropertyName == nameof(Name))
             {
