@@ -169,7 +169,8 @@ namespace ViewModels.Routing
             // apply is taken into the view.
             IsEditChecked = false;
 
-            ulong deviceId = SelectedDevice!.CoreDevice.EntityId;
+            var editedDevice = SelectedDevice!.CoreDevice;
+            ulong deviceId = editedDevice.EntityId;
 
             try
             {
@@ -183,6 +184,8 @@ namespace ViewModels.Routing
                 var vm = new ExceptionDialogViewModel(ex, _torvimexDialogService, false);
                 await _torvimexDialogService.ShowDialog(vm);
             }
+
+            editedDevice.ReleaseExclusiveAccess();
 
             // Reloads from the service whether or not the apply failed, so a failed apply shows
             // the mappings the service holds rather than the local edits.
@@ -338,8 +341,8 @@ namespace ViewModels.Routing
         }
 
         /// <summary>
-        /// Only the switch into edit mode takes exclusive access; leaving it is handled by cancel
-        /// or by a device change.
+        /// Only the switch into edit mode takes exclusive access; leaving it is handled by apply,
+        /// cancel or a device change.
         /// </summary>
         partial void OnIsEditCheckedChanged(bool value)
         {
