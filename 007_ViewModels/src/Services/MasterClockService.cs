@@ -44,6 +44,10 @@ namespace ViewModels.Services
 
             _devices = devices;
             _devices.CollectionChanged += OnDevicesCollectionChanged;
+            foreach (var device in _devices)
+            {
+                device.PropertyChanged += OnDevicePropertyChanged;
+            }
             // The first pass runs synchronously, without a token, on the caller's thread.
             RecalculateClockDomains(devices, null);
         }
