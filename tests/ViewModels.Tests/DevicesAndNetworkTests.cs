@@ -45,6 +45,18 @@ public class DevicesAndNetworkTests
         var file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "network.json");
         File.WriteAllText(file, network.ToJsonString());
         using var s = new Session(file);
+        // A device with clock streams only, neither talker nor listener of audio, joins the diagram too.
+        var clock = network["entities"]![0]!.DeepClone();
+        clock["entity"]!["entityID"] = "0x001B92FFFE000003";
+        clock["entity"]!["interfacesInformation"]!["0"]!["macAddress"] = "00:1b:92:00:00:03";
+        foreach (var stream in new[] { "streamInputs", "streamOutputs" }.Select(s => clock["entityNode"]!["configurations"]!["0"]![s]!["0"]!))
+        {
+            stream["staticModel"]!["formats"] = new JsonArray("0x041060010000BB80");
+            stream["dynamicModel"]!["streamFormat"] = "0x041060010000BB80";
+        }
+        File.WriteAllText(file, new JsonObject { ["entities"] = new JsonArray(clock) }.ToJsonString());
+        await s.Services.ControllerService.LoadVirtualEntities(file);
+        Until(() => s.Services.ControllerService.GetDevices().Count == 3, "clock device");
         var status = (NetworkStatusViewModel)s.Client.MainWindow.Tabs.OfType<NetworkMainTabViewModel>().Single().NetworkStatusVM;
         var errors = (NetworkErrorsViewModel)status.NetworkErrorsVM;
         var diagram = (NetworkDiagramViewModel)status.NetworkDiagramVM;

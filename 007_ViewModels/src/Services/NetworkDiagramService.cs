@@ -150,7 +150,7 @@ namespace ViewModels.Services
       foreach (var device in listOfDevices)
       {
         var avbInterface = device.AvbInterfaces[avbInterfaceIndex];
-        var deviceEntity = devices[avbInterface.ClockIdentity] as DiagramEntity;
+        var deviceEntity = devices.GetValueOrDefault(avbInterface.ClockIdentity) as DiagramEntity;
         if (deviceEntity != null && !deviceEntity.IsPtpGrandLeader)
         {
           var asPath = avbInterface.AsPath;
@@ -222,6 +222,11 @@ namespace ViewModels.Services
         else if (device.IsTalker)
         {
           diagramEntity = new DiagramTalker(device, avbInterfaceIndex);
+        }
+
+        if (diagramEntity == null)
+        {
+          return null;
         }
 
         diagramEntity.AsPathChanged += EntityAsPathChangedAsync;
