@@ -9,7 +9,7 @@ namespace ViewModels.Utils
         /// The resource name is prefixed with the assembly name, so "Data.json" in assembly "Foo"
         /// is looked up as "Foo.Data.json".
         /// </summary>
-        public static Task<string> ReadTextResourceAsync(Assembly assembly, string name)
+        public static async Task<string> ReadTextResourceAsync(Assembly assembly, string name)
         {
             var assemblyName = assembly.GetName().Name;
             var fileName = $"{assemblyName}.{name}";
@@ -19,10 +19,9 @@ namespace ViewModels.Utils
                 throw new System.IO.IOException($"Resource '{fileName}' not found.");
             }
 
-            // The reader is disposed when the method returns, before the returned task may have
-            // finished reading.
+            // The reader is disposed once the read has finished.
             using var reader = new System.IO.StreamReader(stream);
-            return reader.ReadToEndAsync();
+            return await reader.ReadToEndAsync();
         }
     }
 }
