@@ -210,12 +210,11 @@ public partial class ListenersRoutingMatrixViewModel : ObservableObject, INaviga
                     if (InputChannelMappings.HasMapping(args.ClickedStream.Index,
                             args.ClickedStreamChannel.Index,
                             args.ClickedGroupChannel.Index,
-                            out var hasRedundancy))
+                            out var isShared))
                     {
-                        // The mapping already exists. If it is redundant it is removed, otherwise
-                        // it is added again through the same Add path, so a non-redundant existing
-                        // mapping is never removed by a click.
-                        if (hasRedundancy)
+                        // The mapping already exists. If every selected device holds it, it is
+                        // removed; if only some do, it is added to all of them.
+                        if (isShared)
                         {
                             await _mappingsService.RemoveDynamicInputMapping(
                                 SelectedDevices.Select(d => d.CoreDevice.EntityId), mapping);
