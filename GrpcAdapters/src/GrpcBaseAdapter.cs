@@ -105,8 +105,7 @@ public abstract class GrpcBaseAdapter<TLoopEvent, TEventArgs> : IBaseAdapter<TEv
                 // restarting it.
                 if (!hasNext) break;
 
-                var evt = stream.ResponseStream.Current!;
-                HandleEvent(evt);
+                HandleEvent(stream.ResponseStream.Current!);
             }
         });
     }

@@ -192,8 +192,7 @@ public class GrpcControllerAdapter : GrpcBaseAdapter<EntityDiscoverEvent, Entity
         var reply =
             await _client.LoadNetworkEntitiesAsync(
                 new LoadNetworkEntitiesRequest { Content = ByteString.CopyFrom(bytes) });
-        var entities = reply.Entites;
-        return entities.Select(static e => new PreloadEntityDto(e.EntityId, e.Name, e.Vendor, e.ModelType, e.MacAddress,
+        return reply.Entites.Select(static e => new PreloadEntityDto(e.EntityId, e.Name, e.Vendor, e.ModelType, e.MacAddress,
             e.IsMilanCompilant, e.IsRedundant, e.BoundTalkers.ToHashSet(), e.EntityModelId)).ToList();
     }
 
@@ -293,8 +292,8 @@ public class GrpcControllerAdapter : GrpcBaseAdapter<EntityDiscoverEvent, Entity
     /// </summary>
     private static EntityDiscoveryEventReceivedEventArgs CreateOfflineEventArgs(EntityDiscoverEvent currentEvent)
     {
-        var entityUpdatedEventArgs = currentEvent.Event.Unpack<EntityOfflineEvent>();
-        return new EntityDiscoveryEventReceivedEventArgs(new EntityOfflineEventDto(entityUpdatedEventArgs.EntityId));
+        var entityOfflineEvent = currentEvent.Event.Unpack<EntityOfflineEvent>();
+        return new EntityDiscoveryEventReceivedEventArgs(new EntityOfflineEventDto(entityOfflineEvent.EntityId));
     }
 
     /// <summary>

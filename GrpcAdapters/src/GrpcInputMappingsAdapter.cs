@@ -58,8 +58,8 @@ namespace GrpcAdapters
         {
             // Each event holds the entity's full mapping list. It is copied into a new list so
             // that subscribers do not hold the protobuf collection.
-            var mapping = currentEvent.Mappings.Select(m => new DynamicMappingsDto(m.StreamIndex, m.StreamChannel, m.ClusterIndex)).ToList();
-            OnEventReceived(new DynamicInputMappingsReceivedEventArgs(currentEvent.EntityId, mapping));
+            var mappings = currentEvent.Mappings.Select(m => new DynamicMappingsDto(m.StreamIndex, m.StreamChannel, m.ClusterIndex)).ToList();
+            OnEventReceived(new DynamicInputMappingsReceivedEventArgs(currentEvent.EntityId, mappings));
         }
     }
 }

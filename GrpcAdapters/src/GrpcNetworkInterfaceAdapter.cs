@@ -59,21 +59,21 @@ namespace GrpcAdapters
             else if (currentEvent.Type == NetworkInterfacesEventType.Removed)
             {
                 // A removal carries only the interface id, with no details.
-                var interfaceAddedEvent = currentEvent.Event.Unpack<NetworkInterfaceRemovedEvent>();
+                var interfaceRemovedEvent = currentEvent.Event.Unpack<NetworkInterfaceRemovedEvent>();
                 eventArgs = new NetworkInterfaceEventReceivedEventArgs(new InterfaceRemovedEventDto(
-                    interfaceAddedEvent.InterfaceId));
+                    interfaceRemovedEvent.InterfaceId));
             }
             else if (currentEvent.Type == NetworkInterfacesEventType.Updated)
             {
-                var interfaceAddedEvent = currentEvent.Event.Unpack<NetworkInterfaceUpdatedEvent>();
+                var interfaceUpdatedEvent = currentEvent.Event.Unpack<NetworkInterfaceUpdatedEvent>();
                 eventArgs = new NetworkInterfaceEventReceivedEventArgs(new InterfaceUpdatedEventDto(
-                        interfaceAddedEvent.InterfaceId,
-                        interfaceAddedEvent.Details.Description,
-                        interfaceAddedEvent.Details.MacAddress,
-                        interfaceAddedEvent.Details.Alias,
-                        interfaceAddedEvent.Details.IsConnected,
-                        interfaceAddedEvent.Details.IsEnabled,
-                        interfaceAddedEvent.Details.IPAddresses.ToList()));
+                        interfaceUpdatedEvent.InterfaceId,
+                        interfaceUpdatedEvent.Details.Description,
+                        interfaceUpdatedEvent.Details.MacAddress,
+                        interfaceUpdatedEvent.Details.Alias,
+                        interfaceUpdatedEvent.Details.IsConnected,
+                        interfaceUpdatedEvent.Details.IsEnabled,
+                        interfaceUpdatedEvent.Details.IPAddresses.ToList()));
             }
             else 
             {

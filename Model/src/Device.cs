@@ -125,8 +125,7 @@ public class Device : IDevice
         IsIdentifying = updateDto.IsIdentifying;
         foreach (var (descriptorIndex, audioUnit) in updateDto.AudioUnits)
         {
-            IDictionary<ushort, AudioUnit> audioUnits = _audioUnits;
-            if (audioUnits.TryGetValue(descriptorIndex, out var nestedAudioUnit))
+            if (_audioUnits.TryGetValue(descriptorIndex, out var nestedAudioUnit))
             {
                 nestedAudioUnit.UpdateFromDto(audioUnit);
             }
@@ -134,8 +133,7 @@ public class Device : IDevice
         
         foreach (var (descriptorIndex, avbInterface) in updateDto.AvbInterfaces)
         {
-            IDictionary<ushort, AvbInterface> avbInterfaces =  _avbInterfaces;
-            if (avbInterfaces.TryGetValue(descriptorIndex, out var nestedAvbInterface))
+            if (_avbInterfaces.TryGetValue(descriptorIndex, out var nestedAvbInterface))
             {
                 nestedAvbInterface.UpdateFromDto(avbInterface);
             }

@@ -299,8 +299,8 @@ public class ControllerService : IControllerService
         {
             // Only the last update per device is applied. Updates for unknown devices are dropped
             // without an event.
-            var updatedEvents = kvp.Value.LastOrDefault();
-            var eventDto = updatedEvents?.EntityUpdatedEvent;
+            var lastEvent = kvp.Value.LastOrDefault();
+            var eventDto = lastEvent?.EntityUpdatedEvent;
             if (eventDto == null)
             {
                 continue;

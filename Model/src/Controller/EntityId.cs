@@ -29,8 +29,8 @@ public readonly record struct EntityId(ulong Id) : IComparable
             EntityId? entityId = null;
             if (value is ulong ul)
                 entityId = new EntityId(ul);
-            if (value is EntityId asMac)
-                entityId = asMac;
+            if (value is EntityId asEntityId)
+                entityId = asEntityId;
             if (entityId.HasValue && entityId.Value.Id == 0)
                 return string.Empty;
             return entityId?.ToString() ?? value?.ToString() ?? "";

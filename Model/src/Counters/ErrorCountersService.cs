@@ -102,9 +102,9 @@ namespace Model.Counters
         /// </summary>
         private void EntityCounterStateChanged(object? sender, EntityCountersStateChangedEventArgs e)
         {
-            if (sender is EntityCountersState eds)
+            if (sender is EntityCountersState countersState)
             {
-                if (eds.HasError(e.ErrorType))
+                if (countersState.HasError(e.ErrorType))
                 {
                     SetEntityWithError(e.EntityId, e.ErrorType);
                 }

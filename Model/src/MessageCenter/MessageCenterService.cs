@@ -132,7 +132,7 @@ public class MessageCenterService : IMessageCenterService
         // With no entry for the key, the cleared notification is dropped.
         if (_listenerConnectionsLostTalkerAgregated.TryGetValue(mapKey, out var streamIndexes))
         {
-            streamIndexes.Remove((uint)e.Connection!.listenerStreamIndex);
+            streamIndexes.Remove(e.Connection!.listenerStreamIndex);
             // Logged only when the last stream index for the key is removed. Removing the key lets
             // the next set notification be logged again.
             if (streamIndexes.Count == 0)
@@ -147,7 +147,7 @@ public class MessageCenterService : IMessageCenterService
     {
         // Only the first set notification per key is logged. Later ones for the same key are dropped
         // and their stream index is not added.
-        if (_listenerConnectionsLostTalkerAgregated.TryAdd(GetListenerConnectionsLostTalkerAgregatedKey(e), new List<uint> { (uint)e.Connection!.listenerStreamIndex}))
+        if (_listenerConnectionsLostTalkerAgregated.TryAdd(GetListenerConnectionsLostTalkerAgregatedKey(e), new List<uint> { e.Connection!.listenerStreamIndex}))
         {
             AddMessage(logMessage);
         }

@@ -34,9 +34,8 @@ public readonly record struct Freq:IComparable, IComparable<Freq>
     public static Freq From192kHz => _supportedFrequencies[192000];
     public int CompareTo(object? obj)
     {
-        if (obj is Freq)
+        if (obj is Freq other)
         {
-            var other = (Freq)obj;
             return CompareTo(other);
         }
         // Throws for null or any non-Freq value instead of ordering it.

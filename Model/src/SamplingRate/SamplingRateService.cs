@@ -46,17 +46,17 @@ public class SamplingRateService : ISamplingRateService
     public bool DoesDeviceRequireChange(IDevice device, Freq requestedRate)
     {
         // Only the first audio unit is checked.
-        var doesNotSupportRequestedAtInputLevel = device.AudioUnits[0].CurrentSamplingRate != requestedRate.Frequency;
+        var unitRunsAtOtherRate = device.AudioUnits[0].CurrentSamplingRate != requestedRate.Frequency;
         // True when unit 0 lists the requested rate but is not running at it.
-        var unitSupportsRate = device.AudioUnits[0].SupportedSamplingRates.Contains(requestedRate.Frequency) && doesNotSupportRequestedAtInputLevel;
+        var unitNeedsChange = device.AudioUnits[0].SupportedSamplingRates.Contains(requestedRate.Frequency) && unitRunsAtOtherRate;
         
         // True when some output stream runs at another rate and lists an AAF format at the
         // requested rate. Non-AAF formats never count.
-        var deviceHasAudioStreamAndDoesNotSupportsInputLevel = device.OutputAudioStreams
+        var outputStreamNeedsChange = device.OutputAudioStreams
             .Any(s =>
             {
                 var streamFormat = _streamInfoService.GetOutputStreamFormat( device.EntityId, (ushort)s.Index);
-                var streamSupportsInputLevel = streamFormat.Rate != requestedRate;
+                var streamRunsAtOtherRate = streamFormat.Rate != requestedRate;
                 var supportsRate = s.SupportedFormats.Any(f =>
                 {
                     if (f.IsAAF)
@@ -67,12 +67,12 @@ public class SamplingRateService : ISamplingRateService
                     return false;
                 });
                 
-                return streamSupportsInputLevel && supportsRate;
+                return streamRunsAtOtherRate && supportsRate;
             });
         
         // A device that supports the rate neither on unit 0 nor on an AAF output stream returns
         // false.
-        return unitSupportsRate || deviceHasAudioStreamAndDoesNotSupportsInputLevel;
+        return unitNeedsChange || outputStreamNeedsChange;
     }
     
     public async Task SetGeneralSamplingRate(Freq rate, IEnumerable<IDevice> devicesToChange)

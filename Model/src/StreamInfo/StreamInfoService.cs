@@ -119,7 +119,7 @@ namespace Model.StreamInfo
             var names1 = name1.Split(' ');
             var names2 = name2.Split(' ');
 
-            var commonLocations = new System.Text.StringBuilder();
+            var commonWords = new System.Text.StringBuilder();
 
             // Names with a different word count are never merged, so they fall through to name1.
             if (names1.Length == names2.Length)
@@ -128,18 +128,18 @@ namespace Model.StreamInfo
                 {
                     if (names1[i] == names2[i])
                     {
-                        if (commonLocations.Length > 0)
+                        if (commonWords.Length > 0)
                         {
-                            commonLocations.Append(' ');
+                            commonWords.Append(' ');
                         }
 
-                        commonLocations.Append(names1[i]);
+                        commonWords.Append(names1[i]);
                     }
                 }
             }
 
             // With no common word, name1 is returned rather than an empty string.
-            return commonLocations.Length > 0 ? commonLocations.ToString() : name1;
+            return commonWords.Length > 0 ? commonWords.ToString() : name1;
         }
 
         /// <inheritdoc/>
@@ -182,7 +182,7 @@ namespace Model.StreamInfo
         private void OutputStreamFormatEventReceived(object? sender, StreamFormatUpdateReceivedEventArgs e)
         {
             var entityDictionary = _streamOutputFormats.GetOrCreate(e.EntityId);
-            if (!entityDictionary.TryGetValue(e.StreamIndex, out var name) || name != e.Format)
+            if (!entityDictionary.TryGetValue(e.StreamIndex, out var format) || format != e.Format)
             {
                 entityDictionary[e.StreamIndex] = e.Format;
                 OutputStreamFormatUpdated?.Invoke(this, new OutputStreamFormatUpdatedEventArgs(e.EntityId, e.StreamIndex, new StreamingFormat(e.Format)));
@@ -192,7 +192,7 @@ namespace Model.StreamInfo
         private void InputStreamFormatEventReceived(object? sender, StreamFormatUpdateReceivedEventArgs e)
         {
             var entityDictionary = _streamInputFormats.GetOrCreate(e.EntityId);
-            if (!entityDictionary.TryGetValue(e.StreamIndex, out var name) || name != e.Format)
+            if (!entityDictionary.TryGetValue(e.StreamIndex, out var format) || format != e.Format)
             {
                 entityDictionary[e.StreamIndex] = e.Format;
                 InputStreamFormatUpdated?.Invoke(this, new InputStreamFormatUpdatedEventArgs(e.EntityId, e.StreamIndex, new StreamingFormat(e.Format)));
@@ -234,21 +234,21 @@ namespace Model.StreamInfo
 
             // Both levels are created on first use, so a first notification for a talker always
             // gets a set.
-            var missingBandwidthStreamIds = _latencyErroredStreams.GetOrCreate(talker.EntityId).GetOrCreate(talker.StreamIndex);
+            var latencyErroredListeners = _latencyErroredStreams.GetOrCreate(talker.EntityId).GetOrCreate(talker.StreamIndex);
             if (e.Type == NotificationType.MsrpListenerLatencyExceeded)
             {
                 // Adding a listener that is already in the set has no effect, so repeated
                 // notifications do not inflate the count.
-                missingBandwidthStreamIds.Add(new StreamId(e.Connection.listenerEntityId, e.Connection.listenerStreamIndex));
+                latencyErroredListeners.Add(new StreamId(e.Connection.listenerEntityId, e.Connection.listenerStreamIndex));
             }
             else
             {
                 // The other notification type clears that listener. Removing a listener that is
                 // not in the set has no effect.
-                missingBandwidthStreamIds.Remove(new StreamId(e.Connection.listenerEntityId, e.Connection.listenerStreamIndex));
+                latencyErroredListeners.Remove(new StreamId(e.Connection.listenerEntityId, e.Connection.listenerStreamIndex));
             }
 
-            var hasLatencyError = missingBandwidthStreamIds.Count > 0;
+            var hasLatencyError = latencyErroredListeners.Count > 0;
 
             var entityDictionary = _outputStreamDynamicInfos.GetOrCreate(talker.EntityId);
             // An update is raised only when the flag flips, or when the talker stream had no info

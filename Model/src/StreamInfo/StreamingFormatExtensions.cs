@@ -18,7 +18,7 @@ namespace Model.StreamInfo
             // An empty sequence keeps this starting value.
             var result = FormatComparisonResult.FormatMismatch;
 
-            foreach (var v in source.Cast<FormatComparisonResult?>())
+            foreach (var v in source)
             {
                 // Returns on the first Equal without reading the rest of the sequence.
                 if (v == FormatComparisonResult.Equal)
@@ -30,7 +30,7 @@ namespace Model.StreamInfo
                 // order decides which mismatch is reported.
                 if (v < result)
                 {
-                    result = v.Value;
+                    result = v;
                 }
             }
 
