@@ -127,7 +127,7 @@ namespace ControllerService
         public virtual bool IsOnline { get { return _onlineStatusObject.IsOnline; } }
 
         /// <summary>
-        /// Controller interface id which should be used for IEE1722 communication
+        /// Controller interface id which should be used for IEEE 1722 communication
         /// </summary>
         public virtual string? InterfaceId
         {
@@ -172,7 +172,7 @@ namespace ControllerService
             {
                 // The prior state decides whether to notify. The event carries IsOnline read after
                 // the attempt, so listeners see false if the controller failed to start.
-                var onlineState = _onlineStatusObject.IsOnline;
+                var wasOnline = _onlineStatusObject.IsOnline;
 
                 try
                 {
@@ -185,7 +185,7 @@ namespace ControllerService
                     // controller not available
                 }
 
-                if (!onlineState)
+                if (!wasOnline)
                 {
                     NotifyOnlineStatusChanged();
                 }

@@ -117,11 +117,11 @@ namespace ControllerService
             _redundantAvdeccEntitiesController.SetChannelMappingsDataStore(_channelMappingsDataStore);
 
             // set per controller datastores and providers
-            _avdeccConnectionsDataStore.SetConnectionsProvider(0, primaryController.ConnectionProvider);
+            _avdeccConnectionsDataStore.SetConnectionsProvider((int)ControllerIndex.Primary, primaryController.ConnectionProvider);
             // Indexes 0 and 1 must match the primary and secondary controllers used above.
-            _avdeccConnectionsDataStore.SetStreamInfoDataStore(0, _streamInfoDataStore.GetDataStoreForInterface(0));
-            _avdeccConnectionsDataStore.SetConnectionsProvider(1, secondaryController.ConnectionProvider);
-            _avdeccConnectionsDataStore.SetStreamInfoDataStore(1, _streamInfoDataStore.GetDataStoreForInterface(1));
+            _avdeccConnectionsDataStore.SetStreamInfoDataStore((int)ControllerIndex.Primary, _streamInfoDataStore.GetDataStoreForInterface((int)ControllerIndex.Primary));
+            _avdeccConnectionsDataStore.SetConnectionsProvider((int)ControllerIndex.Secondary, secondaryController.ConnectionProvider);
+            _avdeccConnectionsDataStore.SetStreamInfoDataStore((int)ControllerIndex.Secondary, _streamInfoDataStore.GetDataStoreForInterface((int)ControllerIndex.Secondary));
 
             _redundantAvdeccEntitiesController.OnlineStatusChanged += _avdeccConnectionsDataStore.OnOnlineStatusChanged;
 
@@ -146,12 +146,12 @@ namespace ControllerService
             // set interface ids after setting debug logger and channel mappings to recreate channel mappings windows
             _redundantAvdeccEntitiesController.SetInterfacesId(new()
             {
-                {0, settings.PrimaryInterfaceId ?? "" },
-                {1, settings.SecondaryInterfaceId ?? "" }
+                {(uint)ControllerIndex.Primary, settings.PrimaryInterfaceId ?? "" },
+                {(uint)ControllerIndex.Secondary, settings.SecondaryInterfaceId ?? "" }
             });
 
             // because avdecc interface may be started, store settings precisely
-            _redundantAvdeccEntitiesController.InterfaceIdChanged += ControllerOnlineStateManager_InterfaceIdChanged;
+            _redundantAvdeccEntitiesController.InterfaceIdChanged += OnInterfaceIdChanged;
         }
         #region Interface
         public void ClearSettings()
@@ -214,11 +214,11 @@ namespace ControllerService
         private void UpdateProgIdSettings(uint interfaceIndex, ushort progId)
         {
             // Any index other than 0 or 1 changes nothing but still saves.
-            if (interfaceIndex == 0)
+            if (interfaceIndex == (uint)ControllerIndex.Primary)
             {
                 _settingsManager.AppSettings.PrimaryProgId = progId;
             }
-            else if (interfaceIndex == 1)
+            else if (interfaceIndex == (uint)ControllerIndex.Secondary)
             {
                 _settingsManager.AppSettings.SecondaryProgId = progId;
             }
@@ -243,16 +243,16 @@ namespace ControllerService
         /// <summary>
         /// Set prim or sec interface id and store in settings
         /// </summary>
-        private void ControllerOnlineStateManager_InterfaceIdChanged(
+        private void OnInterfaceIdChanged(
             object? sender,
             ControllerInterfacesIdState e)
         {
             // Runs on every interface id change after startup, so every change is saved at once.
-            if (e.Index == 0) // primary
+            if (e.Index == (uint)ControllerIndex.Primary)
             {
                 _settingsManager.AppSettings.PrimaryInterfaceId = e.InterfaceId;
             }
-            else if (e.Index == 1) // secondary
+            else if (e.Index == (uint)ControllerIndex.Secondary)
             {
                 _settingsManager.AppSettings.SecondaryInterfaceId = e.InterfaceId;
             }

@@ -19,7 +19,7 @@ namespace ControllerService
     )
     {
         /// <summary>
-        /// Should controller check PCAP not only for IEE1722 lib?
+        /// Should controller check PCAP not only for IEEE 1722 lib?
         /// </summary>
         public bool CheckPcap { get; init; } = true;
 

@@ -123,24 +123,24 @@ internal class RedundantAudioClusterDataStore : IAudioClusterDataStore
 
     #endregion
 
-    #region Internal use by RedundantAvdeccMessageController
+    #region Internal use by ControllerService
 
     /// <summary>
     ///     Internal method to inject the IAudioClusterDataStore implementations.
     /// </summary>
-    /// <param name="interfaceId">Interface index of the implementation to set. 0 for primary and 1 for secondary.</param>
+    /// <param name="interfaceIndex">Interface index of the implementation to set. 0 for primary and 1 for secondary.</param>
     /// <param name="audioClusterDataStore">The implementation to set.</param>
-    internal void SetAudioClusterDataStore(int interfaceId, IAudioClusterDataStore audioClusterDataStore)
+    internal void SetAudioClusterDataStore(int interfaceIndex, IAudioClusterDataStore audioClusterDataStore)
     {
-        // interfaceId must be 0 or 1, or the array access throws before anything is changed.
-        var oldDataStore = _dataStores[interfaceId];
+        // interfaceIndex must be 0 or 1, or the array access throws before anything is changed.
+        var oldDataStore = _dataStores[interfaceIndex];
 
         // The old store is unsubscribed before it is replaced so it can no longer raise events
         // through this object; skipping this would also leave a duplicate subscription when the
         // same store is set again.
         UnsubscribeFromDatastore(oldDataStore);
 
-        _dataStores[interfaceId] = audioClusterDataStore;
+        _dataStores[interfaceIndex] = audioClusterDataStore;
 
         SubscribeToDatastore(audioClusterDataStore);
     }

@@ -405,8 +405,8 @@ public class RedundantAvdeccEntitiesController : RedundantControllerOnlineStateM
                     (s.RedundantStreamIndexes.Count == 0 || s.AvbInterfaceIndex == (uint)ControllerIndex.Primary))
                 .Select(s => s.Index));
 
-            foreach (var connection in _connectionsDataStore.GetListenerConnections(entityId).Select(c => c.ListenerStreamIndex))
-                entityIndexes.Remove(connection);
+            foreach (var connectedStreamIndex in _connectionsDataStore.GetListenerConnections(entityId).Select(c => c.ListenerStreamIndex))
+                entityIndexes.Remove(connectedStreamIndex);
 
             // The first listener seeds the set and later ones intersect it. For example, free sets
             // {0,1,2} and {1,2,5} give {1,2}, and index 1 is chosen.
@@ -522,7 +522,7 @@ public class RedundantAvdeccEntitiesController : RedundantControllerOnlineStateM
                 listenerConfiguration.Connections.Add(new AvdeccConnection(
                     avdeccConnection.ListenerEntityId, redundantInput.Index,
                     0, 0)
-                    { Status = (IAvdeccConnection.AvdeccConnectionStatus)999 });
+                    { Status = IAvdeccConnection.AvdeccConnectionStatus.Unknown });
 
         return listenerConfiguration;
     }
@@ -717,7 +717,7 @@ public class RedundantAvdeccEntitiesController : RedundantControllerOnlineStateM
     {
         // The preview always comes from the primary controller, whatever interface index is
         // passed.
-        var preloadedPreviews = _controllers[0].PreloadEntities(tempPath);
+        var preloadedPreviews = _controllers[(int)ControllerIndex.Primary].PreloadEntities(tempPath);
         return preloadedPreviews.Select(kvp => kvp.Value.Preview).ToList();
     }
 
@@ -730,7 +730,7 @@ public class RedundantAvdeccEntitiesController : RedundantControllerOnlineStateM
     {
         // The file is always preloaded through the primary controller, whatever interface index is
         // passed.
-        var preloadedData = _controllers[0].PreloadEntities(tempPath);
+        var preloadedData = _controllers[(int)ControllerIndex.Primary].PreloadEntities(tempPath);
 
         foreach (var configurationEntityId in entityIdToConfigurationEntityId.Values)
             if (!preloadedData.ContainsKey(configurationEntityId))
@@ -747,17 +747,17 @@ public class RedundantAvdeccEntitiesController : RedundantControllerOnlineStateM
         _loadEntityDataStateMachine.StartProcessing();
     }
 
-    private PreloadedEntityData ReplaceListeners(PreloadedEntityData preloadedEntityData, Dictionary<ulong, ulong> dictionary)
+    private PreloadedEntityData ReplaceListeners(PreloadedEntityData preloadedEntityData, Dictionary<ulong, ulong> configurationEntityIdToEntityId)
     {
         if (preloadedEntityData.EntityConfiguration?.ListenerConfiguration is not null)
         {
             var replacedConnections = new List<IAvdeccConnection>();
             foreach (var connection in preloadedEntityData.EntityConfiguration.ListenerConfiguration.Connections)
             {
-                var talkerEntityId = dictionary.GetValueOrDefault(connection.TalkerEntityId, connection.TalkerEntityId);
+                var talkerEntityId = configurationEntityIdToEntityId.GetValueOrDefault(connection.TalkerEntityId, connection.TalkerEntityId);
                 
                 replacedConnections.Add(new AvdeccConnection(
-                    dictionary[connection.ListenerEntityId],
+                    configurationEntityIdToEntityId[connection.ListenerEntityId],
                     connection.ListenerStreamIndex,
                     talkerEntityId,
                     connection.TalkerStreamIndex,
@@ -931,7 +931,7 @@ public class RedundantAvdeccEntitiesController : RedundantControllerOnlineStateM
             if (mappingToUpdate is not null)
                 configuration.ListenerConfiguration.ChannelMappings.Remove(mappingToUpdate);
 
-            var cluster = _audioClusterDataStore.GetInputAudioClusterByGlobalIndex(entityId, (uint)mapping.ClusterIndex);
+            var cluster = _audioClusterDataStore.GetInputAudioClusterByGlobalIndex(entityId, mapping.ClusterIndex);
 
             if (cluster is null)
                 continue;
@@ -956,7 +956,7 @@ public class RedundantAvdeccEntitiesController : RedundantControllerOnlineStateM
             ctrl.SetStreamPortOutputAudioMappings(entityId, mappings.Select(m =>
             {
                 var cluster =
-                    _audioClusterDataStore.GetOutputAudioClusterByGlobalIndex(entityId, (uint)m.ClusterIndex);
+                    _audioClusterDataStore.GetOutputAudioClusterByGlobalIndex(entityId, m.ClusterIndex);
                 // Throws if the output cluster lookup returns nothing for a mapping's cluster
                 // index.
                 return new ChannelMapping(m, cluster.AvbIndex);

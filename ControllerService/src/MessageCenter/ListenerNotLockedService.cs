@@ -121,7 +121,7 @@ namespace ControllerService.MessageCenter
             }
         }
 
-        private async Task TriggerCancelWithDelay(UInt64 entityId, UInt16 streamIndex, string streamKey, int delay)
+        private async Task ClearNotLockedWithDelay(UInt64 entityId, UInt16 streamIndex, string streamKey, int delay)
         {
             // Only schedule a cleanup if one is not already pending,
             // so the same debounce behaviour covers both cases.
@@ -138,7 +138,7 @@ namespace ControllerService.MessageCenter
                 _logger.Debug($"Triggered {delay}");
                 // The whole key is removed, including any indexes flagged again before the delay
                 // ended without cancelling it.
-                _listenerStreamsNotLocked.Remove(streamKey, out var redundantStreams);
+                _listenerStreamsNotLocked.Remove(streamKey, out _);
                 ListenerNotLockedStateChanged?.Invoke(this, new StreamInputNotLockedClearedLog(entityId, streamIndex, streamKey));
             }
             catch (OperationCanceledException)
@@ -166,7 +166,7 @@ namespace ControllerService.MessageCenter
                 {
                     // Not awaited. The delay runs in the background and the handler returns
                     // immediately. A delay of 0 still runs through the same path.
-                    TriggerCancelWithDelay(entityId, streamIndex, streamKey, instant ? 0 : _clearDelayTime);
+                    ClearNotLockedWithDelay(entityId, streamIndex, streamKey, instant ? 0 : _clearDelayTime);
                 }
             }
         }
@@ -241,7 +241,7 @@ namespace ControllerService.MessageCenter
             // A listener with no stored counters gets a reference of 0.
             var counters = _countersDatastore.GetInputStreamCountersForEntity(e.ListenerEntityId) ?.GetValueOrDefault(e.ListenerStreamIndex);
             var streamKey = GetListenerStreamKey(e.ListenerEntityId, e.ListenerStreamIndex);
-            _lastDisconnectedFrameRx[streamKey] = (uint)(counters?.GetValueOrDefault(StreamInputCountersType.FRAMES_RX) ?? 0);
+            _lastDisconnectedFrameRx[streamKey] = counters?.GetValueOrDefault(StreamInputCountersType.FRAMES_RX) ?? 0;
         }
 
         // When the listener disconnects trigger the monitor clear and let the counters set it again

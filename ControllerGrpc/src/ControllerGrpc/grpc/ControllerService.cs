@@ -204,7 +204,7 @@ namespace ControllerGrpc.grpc
 
                 // The export writes to a file at tempPath, which is then read back into the
                 // response. A false result throws before any read or delete.
-                if (!_controllerManager.RedundantAvdeccEntitiesController.ExportFullNetworkState(DefaultClockDomainIndex, tempPath, request.Binary))
+                if (!_controllerManager.RedundantAvdeccEntitiesController.ExportFullNetworkState((ushort)ControllerIndex.Primary, tempPath, request.Binary))
                 {
                     throw new AvdeccControllerException("Export failed");
                 }
@@ -234,7 +234,7 @@ namespace ControllerGrpc.grpc
                     // Write uploaded content to temp file
                     await File.WriteAllBytesAsync(tempPath, request.Content.ToByteArray());
 
-                    var preloadedEntities = _controllerManager.RedundantAvdeccEntitiesController.PreloadNetworkState(DefaultClockDomainIndex, tempPath);
+                    var preloadedEntities = _controllerManager.RedundantAvdeccEntitiesController.PreloadNetworkState((ushort)ControllerIndex.Primary, tempPath);
 
                     // Map the preloaded entities into gRPC response objects
                     var response = new LoadNetworkEntitiesResponse();
@@ -280,7 +280,7 @@ namespace ControllerGrpc.grpc
 
                     // The map of entity ids to configuration entity ids is copied into a plain
                     // Dictionary before it is handed to the controller.
-                    _controllerManager.RedundantAvdeccEntitiesController.SubmitLoadNetworkState(DefaultClockDomainIndex, tempPath,
+                    _controllerManager.RedundantAvdeccEntitiesController.SubmitLoadNetworkState((int)ControllerIndex.Primary, tempPath,
                         request.EntityIdToConfigurationEntityId.ToDictionary(kvp => kvp.Key, kvp => kvp.Value));
                     return new ApplyNetworkConfigurationsResponse();
                 }
@@ -301,11 +301,11 @@ namespace ControllerGrpc.grpc
 
                 // The first attempt passes true. If it fails, the same file is tried again with
                 // false.
-                bool ok = _controllerManager.RedundantAvdeccEntitiesController.LoadVirtualEntities(DefaultClockDomainIndex, tempPath, true);
+                bool ok = _controllerManager.RedundantAvdeccEntitiesController.LoadVirtualEntities((ushort)ControllerIndex.Primary, tempPath, true);
                 if (ok == false)
                 {
                     //probably an older file format
-                    ok = _controllerManager.RedundantAvdeccEntitiesController.LoadVirtualEntities(DefaultClockDomainIndex, tempPath, false);
+                    ok = _controllerManager.RedundantAvdeccEntitiesController.LoadVirtualEntities((ushort)ControllerIndex.Primary, tempPath, false);
                 }
 
                 // The file is deleted only after both attempts, and only if nothing before this
@@ -326,7 +326,7 @@ namespace ControllerGrpc.grpc
         {
             return RequestHandlerHelper.HandleRequestSafe(() =>
             {
-                _controllerManager.RedundantAvdeccEntitiesController.UnloadVirtualEntities(DefaultClockDomainIndex, [.. request.EntityIdList]);
+                _controllerManager.RedundantAvdeccEntitiesController.UnloadVirtualEntities((ushort)ControllerIndex.Primary, [.. request.EntityIdList]);
 
                 return Task.FromResult(new UnloadVirtualEntitiesResponse());
             });

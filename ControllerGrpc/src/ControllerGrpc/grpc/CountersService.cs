@@ -44,7 +44,7 @@ public class CountersService : CountersBase, IGrpcService
         // Subscribed in the constructor, so the datastore keeps this service referenced until Stop
         // removes the handlers.
         _countersDataStore.InputStreamCountersChanged += OnInputStreamCountersChanged;
-        _countersDataStore.EntityCountersChanged += OnEntityStreamCountersChanged;
+        _countersDataStore.EntityCountersChanged += OnEntityCountersChanged;
     }
     
     public override Task ObserveInputStreamCounters(InputStreamCountersSubscription request, IServerStreamWriter<InputStreamCountersChangedEvent> responseStream, ServerCallContext context)
@@ -65,7 +65,7 @@ public class CountersService : CountersBase, IGrpcService
     {
         // Checks only the changed kinds, but the event is built from the full counter set, so a
         // relevant change also resends the current values of the other counters.
-        if (e.ChangedCounters.Any(conterType => !_ignoredStreamInputCountersType.Contains(conterType)))
+        if (e.ChangedCounters.Any(counterType => !_ignoredStreamInputCountersType.Contains(counterType)))
         {
             var eventObj = BuildInputStreamCountersEvent(e);
             // Null means no counter could be mapped, and an empty event is not sent.
@@ -83,7 +83,7 @@ public class CountersService : CountersBase, IGrpcService
     }
 
 
-    private void OnEntityStreamCountersChanged(object? sender, EntityCountersChangedEventArgs e)
+    private void OnEntityCountersChanged(object? sender, EntityCountersChangedEventArgs e)
     {
         var eventObj = BuildEntityCountersEvent(e);
         if (eventObj != null) _entityPublisher.NotifyObservers(eventObj);
@@ -239,7 +239,7 @@ public class CountersService : CountersBase, IGrpcService
     {
         _countersDataStore.InputStreamCountersChanged -= OnInputStreamCountersChanged;
         _inputStreamPublisher.Stop();
-        _countersDataStore.EntityCountersChanged -= OnEntityStreamCountersChanged;
+        _countersDataStore.EntityCountersChanged -= OnEntityCountersChanged;
         _entityPublisher.Stop();
     }
 

@@ -36,7 +36,7 @@ internal class DynamicMappingsService : DynamicMappingsBase, IGrpcService
         
         _controllerManager = controllerManager;
         ChannelMappingsDataStore.OutputMappingsChanged += OnOutputMappingsChanged;
-        ChannelMappingsDataStore.InputMappingsChanged += OnInputMappignsChanged;
+        ChannelMappingsDataStore.InputMappingsChanged += OnInputMappingsChanged;
     }
 
     public override async Task ObserveDynamicInputMappings(DynamicMappingsSubscription request, IServerStreamWriter<DynamicMappingsChangedEvent> responseStream, ServerCallContext context)
@@ -117,7 +117,7 @@ internal class DynamicMappingsService : DynamicMappingsBase, IGrpcService
         }
     }
     
-    private void OnInputMappignsChanged(object? sender, ChannelMappingsChangedEvent e)
+    private void OnInputMappingsChanged(object? sender, ChannelMappingsChangedEvent e)
     {
         _inputPublisher.NotifyObservers(CreateEvent(e.EntityId, e.Mappings));
     }
@@ -162,7 +162,7 @@ internal class DynamicMappingsService : DynamicMappingsBase, IGrpcService
     public void Stop()
     {
         ChannelMappingsDataStore.OutputMappingsChanged -= OnOutputMappingsChanged;
-        ChannelMappingsDataStore.InputMappingsChanged -= OnInputMappignsChanged;
+        ChannelMappingsDataStore.InputMappingsChanged -= OnInputMappingsChanged;
         _inputPublisher.Stop();
         _outputPublisher.Stop();
     }

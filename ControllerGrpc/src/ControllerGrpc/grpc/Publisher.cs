@@ -27,8 +27,6 @@ public class Publisher<T>
 
     public Task AddObserver(ObserverContext<T> ctx)
     {
-        var observer = ctx;
-
         var peer = ctx.ServerCallContext.Peer;
         _logger.Debug("Observe " + peer);
 
@@ -45,8 +43,8 @@ public class Publisher<T>
                 {
                     try
                     {
-                        var ev = await observer.ConsumeEvent(linkedCts.Token);
-                        await observer.Stream.WriteAsync(ev);
+                        var ev = await ctx.ConsumeEvent(linkedCts.Token);
+                        await ctx.Stream.WriteAsync(ev);
                     }
                     catch (TaskCanceledException)
                     {
@@ -62,7 +60,7 @@ public class Publisher<T>
                 _logger.Debug($"Observe {peer} is terminated");
                 // Removed here so observers leave the collection even when the call ends without
                 // Stop.
-                _observers.Remove(observer);
+                _observers.Remove(ctx);
             },
             linkedCts.Token);
     }
