@@ -182,7 +182,7 @@ public class AvdeccEntity : IAvdeccEntity
             InputClusterIndexes = inputClusterIndexes,
             OutputClusterIndexes = outputClusterIndexes,
             Milan = ResolveMilanConformance(milanInfo, entity.getCompatibilityFlags()),
-            MilanVersion = milanInfo is not null ? String.Join('.', BitConverter.GetBytes(milanInfo!.certificationVersion).Select(b => ((uint)b).ToString()).Reverse()) : null,
+            MilanVersion = milanInfo is not null ? String.Join('.', BitConverter.GetBytes(milanInfo!.certificationVersion).Select(b => b.ToString()).Reverse()) : null,
             IsRedundant = milanInfo?.featuresFlags.test(la.avdecc.entity.MilanInfoFeaturesFlag.Redundancy) ?? false,
             HasRedundancyWarning = entity.getDiagnostics().redundancyWarning,
             LockingControllerEntityId = entity.getLockState() == la.avdecc.controller.model.LockState.NotLocked ? 0UL : entity.getLockingControllerID().getValue(),

@@ -258,10 +258,10 @@ namespace DrasaZa
             }
             if (cs is ControllerServiceModel.Datastore.Model.StreamClockSource scs)
             {
-                // Stream clock sources are laid out from offset 20 onward, so stream index N
-                // becomes clock source value 20 + N; for example, stream 3 gives 23. This cast
-                // does not check that the result is a defined enum member.
-                return (la.atdeccAutomation.ClockSource)(20 + scs.StreamIndex);
+                // Stream clock sources are laid out from InputStream0 onward, so stream index N
+                // becomes clock source InputStream0 + N; for example, stream 3 gives InputStream3.
+                // Nothing checks that the result is a defined enum member.
+                return la.atdeccAutomation.ClockSource.InputStream0 + scs.StreamIndex;
             }
             if (cs is ControllerServiceModel.Datastore.Model.InternalClockSource)
             {

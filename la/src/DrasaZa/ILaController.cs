@@ -116,7 +116,7 @@ namespace DrasaZa
         /// Invokes the identify method on the entityId
         /// </summary>
         /// <param name="entityId">Entity ID to identify</param>
-        /// <param name="duration">Time in seconds to identify</param>
+        /// <param name="duration">Time in milliseconds to identify</param>
         public void Identify(ulong entityId, Int64 duration);
 
         /// <summary>

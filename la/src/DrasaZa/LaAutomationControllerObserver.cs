@@ -31,7 +31,7 @@ namespace DrasaZa
         /// Writes each id as hex followed by a space, joined by commas, so two ids give "[A ,B ]"
         /// and an empty vector gives "[]".
         /// </summary>
-        private string toUniqueIndetifierVectorToString(UniqueIdentifierVector vector)
+        private string UniqueIdentifierVectorToString(UniqueIdentifierVector vector)
         {
             return "[" + string.Join(',', vector.Select(p => Utils.EntityIdToHex(p.getValue()) + " ")) + "]";
         }
@@ -49,8 +49,8 @@ namespace DrasaZa
 
         public override void onEntityConfigurationPendingReasonChanged(UniqueIdentifier entityID, EntityConfiguration.PendingReason pendingReason, UniqueIdentifierVector pendingReasonParameters)
         {
-            _logger.Info($"onEntityConfigurationPendingReasonChanged {Utils.EntityIdToHex(entityID.getValue())} {pendingReason} {toUniqueIndetifierVectorToString(pendingReasonParameters)}");
-            _debugLogger?.DebugLog(entityID.getValue(), $"entityConfigurationPendingReasonChanged {pendingReason} {toUniqueIndetifierVectorToString(pendingReasonParameters)}");
+            _logger.Info($"onEntityConfigurationPendingReasonChanged {Utils.EntityIdToHex(entityID.getValue())} {pendingReason} {UniqueIdentifierVectorToString(pendingReasonParameters)}");
+            _debugLogger?.DebugLog(entityID.getValue(), $"entityConfigurationPendingReasonChanged {pendingReason} {UniqueIdentifierVectorToString(pendingReasonParameters)}");
 
             // Raised on every pending reason change, including None. The parameter ids are passed
             // on as raw ulong values.

@@ -70,8 +70,8 @@ class LaAvdeccConnectionsProvider : ControllerObserver, IAvdeccConnectionsProvid
     {
         if (IsMilan(entity))
         {
-            string entityId = ControllerServiceModel.Utils.EntityIdToHex(GetEntityId(entity));
-            _logger.Debug($"{GetControllerEntityId(controller)}: onStreamInputConnectionChanged {entityId} {streamIndex} {info.state}");
+            string entityIdHex = ControllerServiceModel.Utils.EntityIdToHex(GetEntityId(entity));
+            _logger.Debug($"{GetControllerEntityId(controller)}: onStreamInputConnectionChanged {entityIdHex} {streamIndex} {info.state}");
             // Only NotConnected and Connected raise events; FastConnecting is only logged, and any
             // other state is dropped without a log.
             if (info.state == StreamInputConnectionInfo.State.NotConnected)
@@ -90,7 +90,7 @@ class LaAvdeccConnectionsProvider : ControllerObserver, IAvdeccConnectionsProvid
                 }
                 else
                 {
-                    string msg = $"Received onStreamInputConnectionChanged {entityId} index={streamIndex} but Entity does not have such stream";
+                    string msg = $"Received onStreamInputConnectionChanged {entityIdHex} index={streamIndex} but Entity does not have such stream";
                     _logger.Error(msg);
                     SentrySdk.CaptureMessage(msg, SentryLevel.Warning);
                 }

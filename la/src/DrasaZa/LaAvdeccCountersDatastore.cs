@@ -132,17 +132,17 @@ namespace DrasaZa
                 return;
             }
 
-            var counterChanged = new HashSet<StreamInputCountersType>();
+            var changedCounters = new HashSet<StreamInputCountersType>();
             // For an entity with no stored counters this returns a new dictionary that is not
             // kept, so the values stored below are lost and only the raised event carries them.
             Dictionary<ushort, Dictionary<StreamInputCountersType, uint>> entityCounters = GetInputStreamCountersForEntity(entityId);
-            if (!entityCounters.TryGetValue(streamIndex, out Dictionary<StreamInputCountersType, uint>? oldCounters))
+            if (!entityCounters.TryGetValue(streamIndex, out Dictionary<StreamInputCountersType, uint>? storedCounters))
             {
-                oldCounters = new Dictionary<StreamInputCountersType, uint>();
-                entityCounters.Add(streamIndex, oldCounters);
-                // oldCounters is still empty here, so this set starts empty; the first report of a
+                storedCounters = new Dictionary<StreamInputCountersType, uint>();
+                entityCounters.Add(streamIndex, storedCounters);
+                // storedCounters is still empty here, so this set starts empty; the first report of a
                 // stream only raises an event for counters that arrive in it.
-                counterChanged = new HashSet<StreamInputCountersType>(oldCounters.Keys);
+                changedCounters = new HashSet<StreamInputCountersType>(storedCounters.Keys);
             }
             
             var enumerator = counters.GetEnumerator();
@@ -150,16 +150,16 @@ namespace DrasaZa
             {
                 StreamInputCounterValidFlag flag = enumerator.Current.Key;
                 uint value = enumerator.Current.Value;
-                StreamInputCountersType? counterName = MapStreamInputCountersType(flag);
+                StreamInputCountersType? counterType = MapStreamInputCountersType(flag);
                 // Flags without a mapping are skipped.
-                if (counterName.HasValue)
+                if (counterType.HasValue)
                 {
-                    StreamInputCountersType counterTypeValue = counterName.Value;
-                    if (!oldCounters.ContainsKey(counterTypeValue) ||
-                        oldCounters[counterTypeValue] != value)
+                    StreamInputCountersType counterTypeValue = counterType.Value;
+                    if (!storedCounters.ContainsKey(counterTypeValue) ||
+                        storedCounters[counterTypeValue] != value)
                     {
-                        counterChanged.Add(counterTypeValue);
-                        oldCounters[counterTypeValue] = value;
+                        changedCounters.Add(counterTypeValue);
+                        storedCounters[counterTypeValue] = value;
                         if (!_notPrintedCountersType.Contains(counterTypeValue))
                         {
                             Logger.Debug(
@@ -169,13 +169,13 @@ namespace DrasaZa
                 }
             }
 
-            if (counterChanged.Count > 0)
+            if (changedCounters.Count > 0)
             {
-                // oldCounters is the live stored dictionary, not a copy, so handlers see later
+                // storedCounters is the live stored dictionary, not a copy, so handlers see later
                 // updates as well.
                 InputStreamCountersChanged?.Invoke(this,
-                    new InputStreamCountersChangedEventArgs(entityId, streamIndex, oldCounters,
-                        counterChanged));
+                    new InputStreamCountersChangedEventArgs(entityId, streamIndex, storedCounters,
+                        changedCounters));
             }
         }
 

@@ -154,8 +154,8 @@ namespace DrasaZa
                         // Reads the selected source from the controller's current configuration
                         // instead of the callback's clockSourceIndex; First throws if that index
                         // is not in the model's source list.
-                        var la = entity.getClockDomainNode(entity.getCurrentConfigurationIndex(), clockDomainIndex);
-                        clockDomain.SelectedClockSource = clockDomain.ClockSources.First(cs => cs.Index == la.dynamicModel.clockSourceIndex);
+                        var clockDomainNode = entity.getClockDomainNode(entity.getCurrentConfigurationIndex(), clockDomainIndex);
+                        clockDomain.SelectedClockSource = clockDomain.ClockSources.First(cs => cs.Index == clockDomainNode.dynamicModel.clockSourceIndex);
                         EntityUpdated?.Invoke(this,
                             new EntityUpdatedEventArgs(avdeccEntity,
                                 nameof(IAvdeccEntity.ClockDomains)));
@@ -176,8 +176,6 @@ namespace DrasaZa
                     if (avdeccEntity.AvbInterfaces.TryGetValue(avbInterfaceIndex, out var iface)
                         && iface is AvbInterface avbInterface)
                     {
-                        // The stored value is passed first, so inside the helper "newValue" is the
-                        // stored delay and "oldValue" is the reported one.
                         if (ShouldUpdatePropagationDelay(avbInterface.PropagationDeley, info.propagationDelay))
                         {
                             _logger.Info($"entity {Utils.EntityIdToHex(entityId)} onAvbInterfaceInfoChanged for avbInterface {avbInterfaceIndex}");
@@ -192,12 +190,12 @@ namespace DrasaZa
                 }
             }
 
-            bool ShouldUpdatePropagationDelay(uint newValue, uint oldValue)
+            bool ShouldUpdatePropagationDelay(uint storedDelay, uint reportedDelay)
             {
                 // ignore small propagation delay changes to prevent UI jitter
-                return newValue != oldValue && (newValue == 0 /* initial request */
-                                       || oldValue == 0  /* initial response */
-                                       || Math.Abs((long)newValue - (long)oldValue) > 5);
+                return storedDelay != reportedDelay && (storedDelay == 0 /* initial request */
+                                       || reportedDelay == 0  /* initial response */
+                                       || Math.Abs((long)storedDelay - (long)reportedDelay) > 5);
             }
         }
 

@@ -36,10 +36,10 @@ namespace DrasaZa
     private la.avdecc.ExecutorManager.ExecutorWrapper _executor;
 
     public LaController(ushort progId,
-                        ControllerServiceModel.IVirtualControllerInterfaceDelegate virtualControllerInterfaceFactory)
+                        ControllerServiceModel.IVirtualControllerInterfaceDelegate virtualControllerInterfaceDelegate)
     {
       _progId = progId;
-      _virtualControllerInterfaceDelegate = virtualControllerInterfaceFactory;
+      _virtualControllerInterfaceDelegate = virtualControllerInterfaceDelegate;
       _automationController = AutomationController.create();
     }
 

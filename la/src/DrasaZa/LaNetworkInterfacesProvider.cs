@@ -7,7 +7,6 @@ using ControllerService.Datastore;
 using static la.networkInterface.NetworkInterfaceHelper;
 
 using ControllerServiceModel.Datastore.Model;
-using ILaNetworkInterfacesProvider = la.networkInterface.NetworkInterfaceHelper.Observer;
 
 namespace DrasaZa;
 
@@ -15,7 +14,7 @@ namespace DrasaZa;
 /// Translates native interface callbacks into .NET events. Every event carries a freshly built
 /// snapshot of the interface, not the native object.
 /// </summary>
-public class LaNetworkInterfacesProvider : ILaNetworkInterfacesProvider, INetworkInterfacesProvider
+public class LaNetworkInterfacesProvider : NetworkInterfaceHelper.Observer, INetworkInterfacesProvider
 {
     public event EventHandler<NetworkInterface>? InterfaceAdded;
     public event EventHandler<NetworkInterface>? InterfaceRemoved;
