@@ -166,7 +166,7 @@ public partial class UpdateSectionViewModel : ObservableObject, IUpdateSectionVi
         // new version + status updates
         else if (_updateService.AvailableVersion != null)
         {
-            UpdateStateText = _localizationService.RetriveLocalizedRawString(_buttonAvailablekKey);
+            UpdateStateText = _localizationService.RetriveLocalizedRawString(_buttonAvailableKey);
             IsNewVersionAvailable = true;
             IsUpdateButtonVisible = true;
             // Reported on every refresh that finds a version, including each background check.
@@ -210,16 +210,16 @@ public partial class UpdateSectionViewModel : ObservableObject, IUpdateSectionVi
         // it.
         _dispatcherService.EnqueueOnUiThread(async () =>
         {
-            var errorDialogVM = new TorvimexDialogViewModel()
+            var promptDialogVM = new TorvimexDialogViewModel()
             {
                 Title = title,
                 Content = content,
                 PrimaryButtonContent = _localizationService.RetriveLocalizedRawString(_dialogOkKey),
             };
             // Assigned after creation because the command closes this same dialog instance.
-            errorDialogVM.PrimaryButtonCommand = new RelayCommand(() => _torvimexDialogService.CloseDialog(errorDialogVM));
+            promptDialogVM.PrimaryButtonCommand = new RelayCommand(() => _torvimexDialogService.CloseDialog(promptDialogVM));
 
-            await _torvimexDialogService.ShowDialog(errorDialogVM);
+            await _torvimexDialogService.ShowDialog(promptDialogVM);
         });
     }
 
@@ -251,7 +251,7 @@ public partial class UpdateSectionViewModel : ObservableObject, IUpdateSectionVi
 
     readonly string _buttonDownloadingKey = "AppUpdate_ButtonState_Downloading";
     readonly string _buttonInstallKey = "AppUpdate_ButtonState_Install";
-    readonly string _buttonAvailablekKey = "AppUpdate_ButtonState_Available";
+    readonly string _buttonAvailableKey = "AppUpdate_ButtonState_Available";
 
     readonly string _dialogUpToDateTitleKey = "AppUpdate_Dialog_UpToDateTitle";
     readonly string _dialogErrorTitleKey = "AppUpdate_Dialog_ErrorTitle";   

@@ -198,7 +198,7 @@ public partial class ObservableDevice : ObservableObject
         Name = CoreDevice.Name;
         DefaultClockDomain = CoreDevice.ClockDomains.FirstOrDefault(cd => cd.Index is 0);
         // Reads the first audio unit's current rate. It is 0 when there is none.
-        SamplingRate = new Freq((uint)(CoreDevice.AudioUnits.Values.FirstOrDefault()?.CurrentSamplingRate ?? 0));
+        SamplingRate = new Freq(CoreDevice.AudioUnits.Values.FirstOrDefault()?.CurrentSamplingRate ?? 0);
         // Any nonzero controller entity id means some controller holds the lock.
         IsLocked = CoreDevice.LockingControllerEntityId != 0;
         IsIdentifying = CoreDevice.IsIdentifying;

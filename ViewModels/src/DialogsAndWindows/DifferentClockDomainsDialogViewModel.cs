@@ -13,9 +13,9 @@ namespace ViewModels.DialogsAndWindows
         private bool _isIgnoreChecked;
         #endregion
 
-        public DifferentClockDomainsDialogViewModel(IDifferentClockDomainsDialogService _dialogService)
+        public DifferentClockDomainsDialogViewModel(IDifferentClockDomainsDialogService dialogService)
         {
-            _clockDomainsDialogService = _dialogService;
+            _clockDomainsDialogService = dialogService;
 
             #region Initialize ViewModel properties
 

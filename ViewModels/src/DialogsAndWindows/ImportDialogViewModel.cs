@@ -19,7 +19,7 @@ namespace ViewModels.DialogsAndWindows;
 /// </summary>
 public partial class ImportDialogViewModel : ObservableObject, IImportDialogViewModel {
     private readonly IImportDialogService _dialogService;
-    private readonly IDispatcherService _disptacherService;
+    private readonly IDispatcherService _dispatcherService;
     private readonly IControllerService _controllerService;
     private readonly ITorvimexDialogService _torvimexDialogService;
     private readonly IAnalyticsService _analyticsService;
@@ -71,11 +71,11 @@ public partial class ImportDialogViewModel : ObservableObject, IImportDialogView
     /// <summary>
     /// Create new instance of <see cref="ImportDialogViewModel"/>
     /// </summary>
-    public ImportDialogViewModel(IImportDialogService dialogService, IDispatcherService disptacherService,
+    public ImportDialogViewModel(IImportDialogService dialogService, IDispatcherService dispatcherService,
         IControllerService controllerService, ITorvimexDialogService torvimexDialogService,
         IAnalyticsService analyticsService, IPendingOperationService pendingOperationService) {
         _dialogService = dialogService;
-        _disptacherService = disptacherService;
+        _dispatcherService = dispatcherService;
         _controllerService = controllerService;
         _torvimexDialogService = torvimexDialogService;
         _analyticsService = analyticsService;
@@ -94,7 +94,7 @@ public partial class ImportDialogViewModel : ObservableObject, IImportDialogView
     private void HandleDeviceCollectionChanged(object? sender, DeviceCollectionChangedEventArgs e) {
         // Controller events may arrive off the UI thread; the bound collections are changed only
         // on the dispatcher.
-        _disptacherService.EnqueueOnUiThread(() => {
+        _dispatcherService.EnqueueOnUiThread(() => {
             foreach (var addedDevice in e.AddedDevices) {
                 // Non-Milan devices never enter the target list.
                 if (addedDevice.MilanCompliance != MilanCompliance.NonMilan) {
@@ -116,7 +116,7 @@ public partial class ImportDialogViewModel : ObservableObject, IImportDialogView
     }
 
     private void HandleIsProcessingChanged(object? sender, bool e) {
-        _disptacherService.EnqueueOnUiThread(() => {
+        _dispatcherService.EnqueueOnUiThread(() => {
             IsPendingOperation = e;
         });
     }

@@ -148,55 +148,55 @@ public partial class InterfaceSelectionDialogViewModel : ObservableObject, IInte
 
     /// <summary>
     /// Updates the available interface list based on the main list in according
-    /// to the exception interface.
+    /// to the excluded interface.
     /// </summary>
-    /// <param name="availablInterfaces"></param>
+    /// <param name="availableInterfaces"></param>
     /// <param name="selectedInterface"></param>
-    private void FilterAvailableInterfaces(ObservableCollection<ObservableNetworkInterface> availablInterfaces, ObservableNetworkInterface? selectedInterface)
+    private void FilterAvailableInterfaces(ObservableCollection<ObservableNetworkInterface> availableInterfaces, ObservableNetworkInterface? selectedInterface)
     {
         // Add all interfaces to the available list
         foreach (var ni in Interfaces)
         {
             // The list is edited in place rather than replaced, so the same collection object is
             // kept.
-            if (!availablInterfaces.Contains(ni))
+            if (!availableInterfaces.Contains(ni))
             {
                 // Insert before the first item that sorts after ni, so the list stays in order.
                 // With A and C listed, B goes in at index 1; if nothing sorts after it, it is
                 // appended.
-                var i = availablInterfaces.FirstOrDefault(i => i.CompareTo(ni) > 0);
-                if (i == null)
+                var nextInterface = availableInterfaces.FirstOrDefault(i => i.CompareTo(ni) > 0);
+                if (nextInterface == null)
                 {
-                    availablInterfaces.Add(ni);
+                    availableInterfaces.Add(ni);
                 }
 
                 else
                 {
-                    availablInterfaces.Insert(availablInterfaces.IndexOf(i), ni);
+                    availableInterfaces.Insert(availableInterfaces.IndexOf(nextInterface), ni);
                 }
 
             }
         }
 
         // Remove interfaces that are not in the main list
-        for (var i = availablInterfaces.Count - 1; i >= 0; i--)
+        for (var i = availableInterfaces.Count - 1; i >= 0; i--)
         {
             // Walking backwards lets RemoveAt run without skipping the item that shifts into the
             // freed slot.
-            if (!Interfaces.Contains(availablInterfaces[i]))
+            if (!Interfaces.Contains(availableInterfaces[i]))
             {
-                availablInterfaces.RemoveAt(i);
+                availableInterfaces.RemoveAt(i);
             }
         }
 
-        // Remove the exception interface from the available list
-        var exceptionInterface = Interfaces.FirstOrDefault(i => i.Id == selectedInterface?.Id); // Find equal to actual primary or the actual secondary because the secondary can be none
+        // Remove the excluded interface from the available list
+        var excludedInterface = Interfaces.FirstOrDefault(i => i.Id == selectedInterface?.Id); // Find equal to actual primary or the actual secondary because the secondary can be none
         // The not-selected entry is never removed, so both lists can offer it at once. A real
         // interface picked on one side is hidden from the other.
-        if (exceptionInterface != null && 
-            exceptionInterface.CoreInterface != NetworkInterface.NotSelected)
+        if (excludedInterface != null && 
+            excludedInterface.CoreInterface != NetworkInterface.NotSelected)
         {
-            availablInterfaces.Remove(exceptionInterface);
+            availableInterfaces.Remove(excludedInterface);
         }
     }
 

@@ -71,11 +71,11 @@ namespace ViewModels.Overview
             );
         }
 
-        public bool RetreiveConnection(ViewListener listener, ViewTalker talker, int listenerStreamIndex, int talkerStreamindex, out RedundantConnectionState connection)
+        public bool RetreiveConnection(ViewListener listener, ViewTalker talker, int listenerStreamIndex, int talkerStreamIndex, out RedundantConnectionState connection)
         {
             // The arguments are positions in the Streams lists, not stream indices. They are
             // converted to each stream's own Index so that the key matches ConnectionData.Key.
-            string key = CreateKey(listener, talker, listener.Streams[listenerStreamIndex].Index, talker.Streams[talkerStreamindex].Index);
+            string key = CreateKey(listener, talker, listener.Streams[listenerStreamIndex].Index, talker.Streams[talkerStreamIndex].Index);
 
             if(_dictionary.TryGetValue(key, out var foundConnection))
             {
@@ -209,14 +209,14 @@ namespace ViewModels.Overview
             return TalkerIsConnected(talker.EntityId);
         }
 
-        public bool TalkerIsConnected(ulong talkerEnitytId)
+        public bool TalkerIsConnected(ulong talkerEntityId)
         {
             return _dictionary.Keys.FirstOrDefault(s =>
             {
                 // Position 2 is the talker id in "listener_index_talker_index". This assumes
                 // formatted ids contain no "_".
-                string key = s.Split(_key_separator)[2];
-                return key.Equals(CreateDeviceKey(talkerEnitytId));
+                string talkerKey = s.Split(_key_separator)[2];
+                return talkerKey.Equals(CreateDeviceKey(talkerEntityId));
             }) != null;
         }
 

@@ -29,7 +29,7 @@ public partial class ViewTalker : ViewDevice
 
     public ViewTalker(IDevice device) : base(device)
     {
-        IsMilan = device.MilanCompliance != 0;
+        IsMilan = device.MilanCompliance != MilanCompliance.NonMilan;
         IsOnline = true;
         IsKnown = true;
         // The backing field is set directly because IsOnline stays at its default true, so

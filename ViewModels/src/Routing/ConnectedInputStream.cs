@@ -40,7 +40,7 @@ namespace ViewModels.Routing
       _audioClustersService = audioClustersService;
       ConnectionDatas = connections;
       Index = connections[0].ListenerStream.Index;
-      RedundantIndex = (int?)connections[0].ListenerStream.RedundantIndex;
+      RedundantIndex = connections[0].ListenerStream.RedundantIndex;
       // This is -1 when the stream is missing from the listener's list, which ResolveName shows as
       // "?".
       OccuranceIndex = connections[0].Listener.Streams.IndexOf(connections[0].ListenerStream);
@@ -56,7 +56,7 @@ namespace ViewModels.Routing
 
       //if then number the is not equals to number of devices we have differents stream format to show
       if (connections.Length != devices.Length ||
-          connections.DistinctBy(c => (string)$"{c.Talker.EntityId}_${c.TalkerStream.Index}").Count() != 1)
+          connections.DistinctBy(c => $"{c.Talker.EntityId}_${c.TalkerStream.Index}").Count() != 1)
       {
         // This blocks expanding in IsExpanded, so the empty channel list is never shown.
         HasDifferentStreams = true;

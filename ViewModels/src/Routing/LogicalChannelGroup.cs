@@ -15,7 +15,7 @@ namespace ViewModels.Routing
          IList<ObservableDevice> sharedDevices,
          int startIndex,
          int itemsNumber,
-         int gruppingValue,
+         int groupingValue,
          bool isOutput = false)
       {
          IsOutput = isOutput;
@@ -23,7 +23,7 @@ namespace ViewModels.Routing
          // EndIndex is inclusive: StartIndex 8 with 4 items gives EndIndex 11. With 0 items it is
          // StartIndex - 1 and the group holds no items.
          EndIndex = startIndex + itemsNumber - 1;
-         GruppingValue = gruppingValue;
+         GruppingValue = groupingValue;
          HasSingleItem = itemsNumber == 1;
 
          for (int i = 0; i < itemsNumber; ++i)

@@ -23,7 +23,7 @@ namespace ViewModels.Routing
 
       public RoutingDevicesSectionViewModel(IControllerService controllerService,
          ITorvimexDialogService torvimexDialogService, IDispatcherService dispatcherService,
-         IAnalyticsService analyticsService, INavigationService navigatonService)
+         IAnalyticsService analyticsService, INavigationService navigationService)
       {
          _torvimexDialogService = torvimexDialogService;
          _analyticsService = analyticsService;

@@ -28,7 +28,7 @@ namespace ViewModels.Routing
         private readonly IDynamicMappingsService _mappingsService;
         private readonly ITorvimexDialogService _torvimexDialogService;
         private readonly ILocalizationService _localizationService;
-        private readonly INavigationService _navationService;
+        private readonly INavigationService _navigationService;
 
         public event EventHandler<IStreamItem>? ScrollToStreamRequested;
         /// <summary>
@@ -72,7 +72,7 @@ namespace ViewModels.Routing
             _mappingsService = mappingsService;
             _torvimexDialogService = dialogService;
             _localizationService = localizationService;
-            _navationService = navigationService;
+            _navigationService = navigationService;
 
             mappingsService.OutputMappingsUpdated += (s, e) =>
             {
@@ -142,7 +142,7 @@ namespace ViewModels.Routing
         private void ShowListener(object args)
         {
             if (args is RoutingOutputStream.ListenerStreamPair pair)
-                _navationService.Navigate(NavigationRequest.RoutingTabShowListenerStream(ApplicationPlace.Routing, pair.Listener.EntityId, pair.ListenerStream.Index));
+                _navigationService.Navigate(NavigationRequest.RoutingTabShowListenerStream(ApplicationPlace.Routing, pair.Listener.EntityId, pair.ListenerStream.Index));
         }
 
         [RelayCommand]

@@ -31,7 +31,7 @@ namespace ViewModels.Services
         private readonly Logger _logger = NLog.LogManager.GetCurrentClassLogger();
         private readonly ObservableCollection<ObservableDevice> _devices;
         private CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
-        private uint _recalulateCouter = 0;
+        private uint _recalculateCounter = 0;
         private readonly IDispatcherService _dispatcherService;
         private readonly IMessageCenterService _messageCenterService;
         private bool _errorMultipleDomains = false;
@@ -84,7 +84,7 @@ namespace ViewModels.Services
         private void OnDevicePropertyChanged(object? sender, PropertyChangedEventArgs e)
         {
             // Only DefaultClockDomain changes matter; any other property change is ignored.
-            if (e.PropertyName == "DefaultClockDomain")
+            if (e.PropertyName == nameof(ObservableDevice.DefaultClockDomain))
             {
                 if (sender is ObservableDevice device)
                 {
@@ -123,7 +123,7 @@ namespace ViewModels.Services
         {
             // Counter only tags log lines so start, finish and cancel entries of one pass can be
             // matched.
-            var recalculateCounter = _recalulateCouter++;
+            var recalculateCounter = _recalculateCounter++;
 
             try
             {

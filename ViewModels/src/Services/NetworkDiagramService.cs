@@ -311,9 +311,9 @@ namespace ViewModels.Services
         return null;
       }
 
-      var oui36Dict = JsonSerializer.Deserialize<Dictionary<string, Dictionary<string, string>>>(jsonString);
+      var ouiTables = JsonSerializer.Deserialize<Dictionary<string, Dictionary<string, string>>>(jsonString);
 
-      if (oui36Dict != null && oui36Dict.TryGetValue("oui_24", out var oui24Dict))
+      if (ouiTables != null && ouiTables.TryGetValue("oui_24", out var oui24Dict))
       {
         return oui24Dict;
       }

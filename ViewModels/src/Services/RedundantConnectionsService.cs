@@ -312,7 +312,7 @@ public class RedundantConnectionsService : IRedundantConnectionsService
 			}
 			else
 			{
-				var talkerState = new RedundantConnectionState
+				var newState = new RedundantConnectionState
 				{
 					Primary = primaryState.Value,
 					PrimaryError = primaryErrorDetails,
@@ -322,7 +322,7 @@ public class RedundantConnectionsService : IRedundantConnectionsService
 				// Connections is rebuilt with a new item instead of being changed in place,
 				// because the view only redraws a link on remove and add; equal states are skipped
 				// to avoid needless redraws.
-				if (!talkerState.Equals(connectionData.State))
+				if (!newState.Equals(connectionData.State))
 				{
 					// Remove the connection data to trigger redraw for connection
 					Connections.Remove(connectionData);
@@ -333,7 +333,7 @@ public class RedundantConnectionsService : IRedundantConnectionsService
 						connectionData.TalkerStream,
 						connectionData.Listener,
 						connectionData.ListenerStream,
-						talkerState);
+						newState);
 
 					Connections.Add(newConnectionData);
 				}
@@ -486,11 +486,11 @@ public class RedundantConnectionsService : IRedundantConnectionsService
 	{
 		_dispatcherService.RunOnUiThread(() =>
 		{
-			var knownTalker = Talkers.FirstOrDefault(t => !t.IsKnown);
-			if (knownTalker is not null)
+			var firstUnknownTalker = Talkers.FirstOrDefault(t => !t.IsKnown);
+			if (firstUnknownTalker is not null)
 			{
-				var knownTalkerIndex = Talkers.IndexOf(knownTalker);
-				Talkers.Insert(knownTalkerIndex, talker);
+				var firstUnknownTalkerIndex = Talkers.IndexOf(firstUnknownTalker);
+				Talkers.Insert(firstUnknownTalkerIndex, talker);
 			}
 			else
 			{

@@ -32,20 +32,18 @@ namespace ViewModels.Services
         public bool ShouldShowSurvey => !SurveySettings.IsComplete && SurveySettings.Countdown <= 0 && SurveySettings.SurveyEndDate >= DateTime.Today;
         public void AcceptAndStartSurvey()
         {
-            var appSettings = _appSettings;
             // The with-expression only makes a copy. Assigning it back to the settings service is
             // what stores the change.
             var settings = SurveySettings with { IsComplete = true };
-            appSettings.SurveySettings = settings;
+            _appSettings.SurveySettings = settings;
             _processLaunchService.Open(SurveySettings.SURVEY_URL);
         }
 
         public void DeclineSurvey()
         {
             //set survey to completed
-            var appSettings = _appSettings;
             var settings = SurveySettings with { IsComplete = true };
-            appSettings.SurveySettings = settings;
+            _appSettings.SurveySettings = settings;
         }
 
         public void PushBackSurvey()
@@ -58,13 +56,12 @@ namespace ViewModels.Services
         public void PushBackSurvey(int launches)
         {
             SurveySettings settings = SurveySettings;
-            var appSettings = _appSettings;
 
             // This also clears IsComplete, so a survey that was accepted or declined becomes
             // eligible again.
             settings = settings with { Countdown = launches, IsComplete = false };
 
-            appSettings.SurveySettings = settings;
+            _appSettings.SurveySettings = settings;
         }
 
         private void CountLaunches()
@@ -82,9 +79,8 @@ namespace ViewModels.Services
             // zero. From 10, the tenth launch reaches 0 and the survey becomes due.
             if (!settings.IsComplete)
             {
-                var appSettings = this._appSettings;
                 settings = settings with { Countdown = settings.Countdown - 1 };
-                appSettings.SurveySettings = settings;
+                _appSettings.SurveySettings = settings;
             }
 
         }

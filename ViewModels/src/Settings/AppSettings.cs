@@ -13,7 +13,7 @@ namespace ViewModels.Settings
         /// A fresh settings object gets survey settings built from these fixed constructor
         /// arguments.
         /// </summary>
-        public SurveySettings SurveySettings { get; set; } = new SurveySettings("1.4 Survey", 10, false);
+        public SurveySettings SurveySettings { get; set; } = new SurveySettings(SurveySettings.SURVEY_KEY, SurveySettings.SURVEY_CUTOFF, false);
 
         public string ToJson()
         {

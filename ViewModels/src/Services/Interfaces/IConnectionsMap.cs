@@ -17,7 +17,7 @@ namespace ViewModels.Services.Interfaces
         /// Gets the state of the connection between a listener stream and a talker stream; false
         /// when the two are not connected.
         /// </summary>
-        bool RetreiveConnection(ViewListener listener, ViewTalker talker, int listenerStreamIndex, int talkerStreamindex, out RedundantConnectionState connection);
+        bool RetreiveConnection(ViewListener listener, ViewTalker talker, int listenerStreamIndex, int talkerStreamIndex, out RedundantConnectionState connection);
 
         /// <summary>
         /// Whether any stream of the listener is connected.
