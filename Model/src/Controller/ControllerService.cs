@@ -244,17 +244,17 @@ public class ControllerService : IControllerService
             // Only the net outcome of the batch matters, and the last event decides it.
             var last = events[^1];
             var lastOnline = events.LastOrDefault(e => e.EntityOnlineEvent != null);
+            // A batch with an online event stores a fresh Device for this id; an earlier instance
+            // still online is marked offline and reported as removed, so consumers drop it before
+            // any fresh one is added.
+            if (lastOnline != null && _devices.TryGetValue(kvp.Key, out var replaced) && replaced.IsOnline)
+            {
+                removed.Add(replaced);
+                replaced.MarkAsOffline();
+            }
+
             if (last.EntityOnlineEvent != null)
             {
-                // A fresh Device replaces any earlier instance for this id; one still online is
-                // marked offline and reported as removed, so consumers drop it before adding the
-                // fresh one.
-                if (_devices.TryGetValue(kvp.Key, out var replaced) && replaced.IsOnline)
-                {
-                    removed.Add(replaced);
-                    replaced.MarkAsOffline();
-                }
-
                 var deviceToAdd = new Device(last.EntityOnlineEvent, this, _streamInfoService);
                 added.Add(deviceToAdd);
                 _devices[deviceToAdd.EntityId] = deviceToAdd;
@@ -264,12 +264,7 @@ public class ControllerService : IControllerService
             else if (lastOnline != null)
             {
                 // Stored with the data from its latest online event. The new instance appears in
-                // neither list; a previously online instance is marked offline and reported removed.
-                if (_devices.TryGetValue(kvp.Key, out var previous) && previous.IsOnline)
-                {
-                    removed.Add(previous);
-                    previous.MarkAsOffline();
-                }
+                // neither list.
                 var deviceToAdd = new Device(lastOnline.EntityOnlineEvent!, this, _streamInfoService);
                 deviceToAdd.MarkAsOffline();
                 _devices[deviceToAdd.EntityId] = deviceToAdd;
