@@ -15,21 +15,19 @@ namespace ControllerService
 
         /// <summary>
         /// The field order and sizes must match the platform's libc stat layout, because stat
-        /// writes straight into this struct. A mismatch shifts st_gid.
+        /// writes straight into this struct. A mismatch shifts st_gid. This is the 64-bit inode
+        /// layout, which the stat entry points below fill on both x64 and arm64.
         /// </summary>
         [StructLayout(LayoutKind.Sequential)]
         public struct Stat
         {
             public int st_dev;       // ID of device containing file
-            public uint st_ino;      // Inode number
             public ushort st_mode;   // File type and mode
             public ushort st_nlink;  // Number of hard links
+            public ulong st_ino;     // Inode number
             public uint st_uid;      // User ID of owner
             public uint st_gid;      // Group ID of owner
-            public ulong st_rdev;    // Device ID (if special file)
-            public long st_size;     // Total size in bytes
-            public long st_blksize;  // Block size for filesystem I/O
-            public long st_blocks;   // Number of 512B blocks allocated
+            public int st_rdev;      // Device ID (if special file)
             public long st_atime;    // Time of last access
             public long st_atimensec; // Time of last access (nanoseconds)
             public long st_mtime;    // Time of last modification
@@ -38,6 +36,14 @@ namespace ControllerService
             public long st_ctimensec; // Time of last status change (nanoseconds)
             public long st_birthtime; // Time of file creation
             public long st_birthtimensec; // Time of file creation
+            public long st_size;     // Total size in bytes
+            public long st_blocks;   // Number of 512B blocks allocated
+            public int st_blksize;   // Block size for filesystem I/O
+            public uint st_flags;    // User defined flags for file
+            public uint st_gen;      // File generation number
+            public int st_lspare;    // Reserved
+            public long st_qspare0;  // Reserved
+            public long st_qspare1;  // Reserved
         }
 
         /// <summary>
@@ -59,6 +65,10 @@ namespace ControllerService
         [DllImport("libc", CharSet = CharSet.Ansi, SetLastError = true)]
         private static extern int stat(string path, out Stat buf);
 
+        // On x64 the plain stat entry point fills the older 32-bit inode layout.
+        [DllImport("libc", EntryPoint = "stat$INODE64", CharSet = CharSet.Ansi, SetLastError = true)]
+        private static extern int stat64(string path, out Stat buf);
+
         [DllImport("libc", SetLastError = true)]
         private static extern nint getgrgid(uint gid);
 
@@ -69,7 +79,7 @@ namespace ControllerService
         {
             // stat returns 0 on success. SetLastError = true is what lets GetLastWin32Error return
             // the errno.
-            var res = stat(path, out var statbuf);
+            var res = RuntimeInformation.ProcessArchitecture == Architecture.X64 ? stat64(path, out var statbuf) : stat(path, out statbuf);
             if (res != 0)
             {
                 var errnoMsg = Marshal.PtrToStringAnsi(strerror(Marshal.GetLastWin32Error()));
