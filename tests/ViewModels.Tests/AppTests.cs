@@ -1,5 +1,7 @@
 using Communication.Interfaces.MessageCenter;
 using EndToEnd.Tests;
+using Model;
+using Model.MessageCenter;
 using ViewModels.AutoUpdate;
 using ViewModels.DialogsAndWindows;
 using ViewModels.MessageCenter;
@@ -29,6 +31,26 @@ public class AppTests
 
         await section.ClearLogsCommand.ExecuteAsync(null);
         Assert.Empty(section.Logs);
+    }
+
+    [Fact]
+    public void A_cleared_connection_entry_stops_following_the_devices()
+    {
+        using var s = new Session("");
+        var messages = s.Services.MessageCenterService;
+        EventLogMessage AddEntry()
+        {
+            messages.AddMessage(new LogMessage(DateTimeOffset.Now, NotificationType.ConnectionChangeState, NotificationLogLevel.Info)
+                { Connection = new StreamConnection(Amplifier, 0, Stagebox, 0, false), AvbInterfaceIndex = 0 });
+            return s.Client.MessageCenterDisplay.Logs.Single(l => l.BaseMessage?.Type == NotificationType.ConnectionChangeState);
+        }
+        var cleared = AddEntry();
+        messages.ClearMessages();
+        var current = AddEntry();
+
+        s.Services.ControllerService.LoadVirtualEntities(ServiceHost.Data("network.json")).Wait();
+        Until(() => current.Message.Contains("Stagebox"), "talker named in the current entry");
+        Assert.DoesNotContain("Stagebox", cleared.Message);
     }
 
     [Fact]

@@ -19,7 +19,9 @@ public class ConnectionEventLogMessage : EventLogMessage
 
         // Subscribed before the lookup so a talker that appears after this message is built is
         // still attached. Devices are matched by the connection's talker entity id.
-        controllerService.DeviceCollectionChanged += delegate(object? _, DeviceCollectionChangedEventArgs e)
+        // The handler is kept so that Dispose can remove it once the entry leaves the log.
+        _controllerService = controllerService;
+        _deviceCollectionChanged = delegate(object? _, DeviceCollectionChangedEventArgs e)
         {
             var foundAddedDevice = e.AddedDevices.FirstOrDefault(d => d.EntityId == message.Connection.TalkerEntityId);
             if (foundAddedDevice != null)
@@ -27,6 +29,7 @@ public class ConnectionEventLogMessage : EventLogMessage
                 Talker = foundAddedDevice;
             }
         };
+        controllerService.DeviceCollectionChanged += _deviceCollectionChanged;
 
         // If the talker is unknown, Talker stays null and the text uses placeholder names.
         var talkerDevice = controllerService.GetDevice(message.Connection.TalkerEntityId, false);
@@ -148,6 +151,20 @@ public class ConnectionEventLogMessage : EventLogMessage
         Message = GetMessageString(_logMessage, _localizationService);
     }
 
+    /// <summary>
+    /// Stops following the controller, the talker and the streams once the entry has left the log.
+    /// </summary>
+    public override void Dispose()
+    {
+        base.Dispose();
+        _controllerService.DeviceCollectionChanged -= _deviceCollectionChanged;
+        Talker = null;
+        OutputAudioStream = null;
+        InputAudioStream = null;
+    }
+
+    private readonly IControllerService _controllerService;
+    private readonly EventHandler<DeviceCollectionChangedEventArgs> _deviceCollectionChanged;
     private IAvbStream? _inputAudioStream;
     private IAvbStream? _outputAudioStream;
     private IDevice? _talker;

@@ -9,7 +9,7 @@ using ViewModels.Services.Interfaces;
 
 namespace ViewModels.MessageCenter;
 
-public partial class EventLogMessage : ObservableObject
+public partial class EventLogMessage : ObservableObject, IDisposable
 {
     protected readonly LogMessage _logMessage;
     protected readonly ILocalizationService _localizationService;
@@ -113,6 +113,14 @@ public partial class EventLogMessage : ObservableObject
                 message.Text ?? string.Empty,
             _ => localizationService.ResolveEventLogMessageLocalization(message.Type)
         };
+    }
+
+    /// <summary>
+    /// Stops following the device once the entry has left the log.
+    /// </summary>
+    public virtual void Dispose()
+    {
+        Device = null;
     }
 
     private void DevicePropertyUpdated(object? sender, EventArgs eventArgs)

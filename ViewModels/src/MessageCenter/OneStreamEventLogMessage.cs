@@ -46,6 +46,15 @@ namespace ViewModels.MessageCenter
             }
         }
 
+        /// <summary>
+        /// Also stops following the streams once the entry has left the log.
+        /// </summary>
+        public override void Dispose()
+        {
+            base.Dispose();
+            InputAudioStream = null;
+        }
+
         private void StreamPropertyUpdated(object? sender, EventArgs e)
         {
             UpdateStreamInfo();

@@ -70,6 +70,7 @@ namespace ViewModels.Services
             {
                 lock (_syncLock)
                 {
+                    _logs.ForEach(log => log.Dispose());
                     _logs.Clear();
                     _messageCounter = 0;
                     _highestMessageLevel = null;
