@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using Model.DynamicMappings;
 using ViewModels.CommandArgs;
 using ViewModels.Overview;
@@ -24,6 +25,18 @@ public class MatrixTests
 
         await overview.UpdateStreamBindingCommand.ExecuteAsync(new OverviewMatrixElementClickedCommandArgs(listener, talker, 0, 0, connection));
         Until(() => !HasCell() && s.Services.StreamConnectionsService.GetAvailableConnectionsForListener(Amplifier).Count == 0, "unbound");
+
+        // A map over a collection whose item is replaced, then cleared, follows both changes.
+        var connections = new ObservableCollection<ConnectionData>();
+        var map = new ConnectionsMap(connections, s.Host);
+        ConnectionData Data(ConnectionState state) => new(talker, (ViewOutputStream)talker.Streams[0], listener,
+            (ViewInputStream)listener.Streams[0], new RedundantConnectionState(state, null, ConnectionState.Unavailable, null));
+        connections.Add(Data(ConnectionState.Connected));
+        connections[0] = Data(ConnectionState.Error);
+        Assert.True(map.RetreiveConnection(listener, talker, 0, 0, out connection));
+        Assert.Equal(ConnectionState.Error, connection.Primary);
+        connections.Clear();
+        Assert.False(map.ListenerIsConnected(listener));
     }
 
     [Fact]
@@ -45,5 +58,20 @@ public class MatrixTests
         await click();
         Until(() => s.Services.DynamicMappingsService.GetDynamicInputMappings(Amplifier).Contains(new ChannelMapping(0, 0, 1)), "mapping");
         Until(() => matrix.InputChannelMappings.HasMapping(0, 0, 1, out _), "mapping in the matrix");
+
+        // Items replaced by a new selection no longer follow cluster renames and mappings.
+        var oldItem = matrix.ChannelGroups[0].ChannelItems[0];
+        var oldInput = (ConnectedInputStream)matrix.ConnectedStreamInputs[0];
+        var (itemName, channelName) = (oldItem.Name, oldInput.StreamChannels[0].Name);
+        var amplifier = devices.SelectedListeners[0];
+        devices.SelectedListeners.Clear();
+        devices.SelectedListeners.Add(amplifier);
+        Until(() => matrix.ChannelGroups[0].ChannelItems[0] != oldItem && matrix.ConnectedStreamInputs[0] != oldInput, "rebuilt");
+        await s.Services.AudioClustersService.SetInputAudioClusterName([Amplifier], 0, "In A");
+        await s.Services.AudioClustersService.SetOutputAudioClusterName([Stagebox], 0, "Out A");
+        await s.Services.DynamicMappingsService.SetDynamicOutputMappings(Stagebox, [new ChannelMapping(0, 0, 0)]);
+        Until(() => matrix.ChannelGroups[0].ChannelItems[0].Name == "In A"
+            && ((ConnectedInputStream)matrix.ConnectedStreamInputs[0]).StreamChannels[0].Name == "Out A", "renamed");
+        Assert.Equal((itemName, channelName), (oldItem.Name, oldInput.StreamChannels[0].Name));
     }
 }

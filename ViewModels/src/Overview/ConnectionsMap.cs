@@ -27,9 +27,22 @@ namespace ViewModels.Overview
             (
                 (s, e) =>
                 {
-                    // Only Add and Remove are handled. Reset, Replace and Move leave the
-                    // dictionary unchanged.
-                    if (e.Action == NotifyCollectionChangedAction.Add && e.NewItems != null)
+                    // Reset and Replace rebuild the dictionary from the collection, which already
+                    // holds the new items. Move changes no key and leaves it unchanged.
+                    if (e.Action == NotifyCollectionChangedAction.Reset || e.Action == NotifyCollectionChangedAction.Replace)
+                    {
+                        _dictionary.Clear();
+                        foreach (var connectionData in trackedCollection)
+                        {
+                            _dictionary.Add(connectionData.Key, connectionData.State);
+                        }
+
+                        dispatcherService.EnqueueOnUiThread(() =>
+                        {
+                            StateChanged?.Invoke(this, EventArgs.Empty);
+                        });
+                    }
+                    else if (e.Action == NotifyCollectionChangedAction.Add && e.NewItems != null)
                     {
                         foreach (var item in e.NewItems)
                         {

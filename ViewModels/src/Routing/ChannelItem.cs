@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -7,7 +8,7 @@ using Model.AudioClusters;
 
 namespace ViewModels.Routing
 {
-   public partial class ChannelItem : ObservableObject
+   public partial class ChannelItem : ObservableObject, IDisposable
    {
       private readonly IAudioClustersService _audioClustersService;
       private readonly IList<IDevice> _sharedDevices;
@@ -30,10 +31,20 @@ namespace ViewModels.Routing
 
          HandleName();
 
-         // A rename in either direction refreshes every item. The handlers are never removed here,
-         // so the service keeps each item reachable.
-         audioClustersService.OutputAudioClusterNameUpdated += (s, e) => HandleName();
-         audioClustersService.InputAudioClusterNameUpdated += (s, e) => HandleName();
+         // A rename in either direction refreshes every item, until Dispose removes the handlers.
+         audioClustersService.OutputAudioClusterNameUpdated += OnAudioClusterNameUpdated;
+         audioClustersService.InputAudioClusterNameUpdated += OnAudioClusterNameUpdated;
+      }
+
+      private void OnAudioClusterNameUpdated(object? sender, AudioClusterNameUpdatedEventArgs e) => HandleName();
+
+      /// <summary>
+      /// Stops following renames once the item has been replaced.
+      /// </summary>
+      public void Dispose()
+      {
+         _audioClustersService.OutputAudioClusterNameUpdated -= OnAudioClusterNameUpdated;
+         _audioClustersService.InputAudioClusterNameUpdated -= OnAudioClusterNameUpdated;
       }
 
       private void HandleName()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Model;
@@ -11,7 +12,7 @@ using ViewModels.Services.Interfaces;
 
 namespace ViewModels.Routing
 {
-  public partial class ConnectedInputStream : ObservableObject, IStreamItem
+  public partial class ConnectedInputStream : ObservableObject, IStreamItem, IDisposable
   {
     private readonly IDynamicMappingsService _mappingsService;
     private readonly IAudioClustersService _audioClustersService;
@@ -153,17 +154,20 @@ namespace ViewModels.Routing
       var streamChannels = new List<StreamChannel>();
       // These handlers read StreamChannels, not the local list. If they fire before the assignment
       // below, they only touch the initial empty list.
-      _audioClustersService.OutputAudioClusterNameUpdated += (s, e) =>
+      // Every handler is kept so that Dispose can remove it once the item has been replaced.
+      _outputAudioClusterNameUpdated = (s, e) =>
       {
         if (e.EntityId == talkerEntityId)
           UpdateOutputChannelsNames(StreamChannels);
       };
+      _audioClustersService.OutputAudioClusterNameUpdated += _outputAudioClusterNameUpdated;
 
-      _mappingsService.OutputMappingsUpdated += (s, e) =>
+      _outputMappingsUpdated = (s, e) =>
       {
         if (e.EntityId == talkerEntityId)
           UpdateOutputChannelsNames(StreamChannels);
       };
+      _mappingsService.OutputMappingsUpdated += _outputMappingsUpdated;
       
       // The channel count comes from the listener's current format. The type is fixed here and
       // does not follow later talker state changes.
@@ -186,7 +190,7 @@ namespace ViewModels.Routing
     
     private void HandleTalkerState(ConnectionData[] connections)
     {
-      connections[0].Talker.PropertyChanged += (s, e) =>
+      _talkerChanged = (s, e) =>
       {
         if (e.PropertyName == nameof(ViewTalker.Name))
           TalkerName = (s as ViewTalker)?.Name ?? string.Empty;
@@ -195,11 +199,13 @@ namespace ViewModels.Routing
         else if (e.PropertyName == nameof(ViewTalker.IsOnline))
           TalkerIsOnline = (s as ViewTalker)?.IsOnline ?? false;
       };
-      connections[0].TalkerStream.PropertyChanged += (s, e) =>
+      connections[0].Talker.PropertyChanged += _talkerChanged;
+      _talkerStreamChanged = (s, e) =>
       {
         if (e.PropertyName == nameof(ViewStream.Name))
           TalkerStreamName = (s as ViewStream)?.Name ?? string.Empty;
       };
+      connections[0].TalkerStream.PropertyChanged += _talkerStreamChanged;
 
       TalkerName = connections[0].Talker.Name ?? string.Empty;
       TalkerStreamName = connections[0].TalkerStream.Name ?? string.Empty;
@@ -212,13 +218,14 @@ namespace ViewModels.Routing
     {
       // Any listener stream rename recomputes the name from all connections, not just the one that
       // changed.
+      _listenerStreamChanged = (s, e) =>
+      {
+        ListenerStreamName = ResolveName(connections);
+      };
       foreach (var listenerConnection in connections)
       {
         ListenerStreamName = ResolveName(connections);
-        listenerConnection.ListenerStream.PropertyChanged += (s, e) =>
-        {
-          ListenerStreamName = ResolveName(connections);
-        };
+        listenerConnection.ListenerStream.PropertyChanged += _listenerStreamChanged;
       }
 
     }
@@ -255,6 +262,25 @@ namespace ViewModels.Routing
       return ChannelType.OnlineMilan;
     }
 
+
+    /// <summary>
+    /// Stops following the services, the talker and the streams once the item has been replaced.
+    /// </summary>
+    public void Dispose()
+    {
+      _audioClustersService.OutputAudioClusterNameUpdated -= _outputAudioClusterNameUpdated;
+      _mappingsService.OutputMappingsUpdated -= _outputMappingsUpdated;
+      ConnectionDatas[0].Talker.PropertyChanged -= _talkerChanged;
+      ConnectionDatas[0].TalkerStream.PropertyChanged -= _talkerStreamChanged;
+      foreach (var connection in ConnectionDatas)
+        connection.ListenerStream.PropertyChanged -= _listenerStreamChanged;
+    }
+
+    private EventHandler<AudioClusterNameUpdatedEventArgs>? _outputAudioClusterNameUpdated;
+    private EventHandler<DynamicMappingsUpdatedEventArgs>? _outputMappingsUpdated;
+    private PropertyChangedEventHandler? _talkerChanged;
+    private PropertyChangedEventHandler? _talkerStreamChanged;
+    private PropertyChangedEventHandler? _listenerStreamChanged;
 
     [ObservableProperty] private string _talkerName = string.Empty;
     [ObservableProperty] private string _talkerStreamName = string.Empty;

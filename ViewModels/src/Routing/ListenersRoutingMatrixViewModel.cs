@@ -318,6 +318,11 @@ public partial class ListenersRoutingMatrixViewModel : ObservableObject, INaviga
 
     private void UpdateStreamInputs()
     {
+        foreach (var streamInput in ConnectedStreamInputs.OfType<ConnectedInputStream>())
+        {
+            streamInput.Dispose();
+        }
+
         if (!SelectedDevices.Any())
         {
             ConnectedStreamInputs.Clear();
@@ -358,6 +363,11 @@ public partial class ListenersRoutingMatrixViewModel : ObservableObject, INaviga
             if (singleRemnant > 0)
             {
                 channelGroups.Add(new LogicalChannelGroup(_audioClustersService, SelectedDevices, completeGroupsCount * SelectedChannelsGrouping, singleRemnant, SelectedChannelsGrouping, false));
+            }
+
+            foreach (var group in ChannelGroups)
+            {
+                group.Dispose();
             }
 
             ChannelGroups = channelGroups;

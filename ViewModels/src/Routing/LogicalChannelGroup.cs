@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using CommunityToolkit.Mvvm.ComponentModel;
@@ -6,7 +7,7 @@ using ViewModels.CommonObservables;
 
 namespace ViewModels.Routing
 {
-   public partial class LogicalChannelGroup : ObservableObject
+   public partial class LogicalChannelGroup : ObservableObject, IDisposable
    {
       private readonly List<ChannelItem> _channelItems = new();
 
@@ -45,6 +46,14 @@ namespace ViewModels.Routing
       public bool HasSingleItem { get; }
 
       public IReadOnlyList<ChannelItem> ChannelItems => _channelItems;
+
+      /// <summary>
+      /// Releases the items once the group has been replaced.
+      /// </summary>
+      public void Dispose()
+      {
+         _channelItems.ForEach(item => item.Dispose());
+      }
 
       public void SetDistinction()
       {

@@ -301,6 +301,8 @@ namespace ViewModels.Routing
                     newGroups.Add(new LogicalChannelGroup(_audioClustersService, new List<ObservableDevice>() { SelectedDevice }, fullGroups * SelectedChannelsGrouping, remainder, SelectedChannelsGrouping, true));
                 }
 
+                foreach (var group in ChannelGroups)
+                    group.Dispose();
                 ChannelGroups = newGroups;
             }
         }
